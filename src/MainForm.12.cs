@@ -52,7 +52,7 @@ namespace Talvovio
             // The session count shown in the label feeds only the wording of the overflow message.
             int numberOfSessions = extractTrailingNumberFromLabelText(lblTotalSessions);
 
-            String projctFile = MainForm.findProjectFileWithThisTitle(title);
+            String projctFile = this.findProjectFileWithThisTitle(title);
             String [] fileLines = File.ReadAllLines(projctFile);           
 
             yearIndex = this.dtProgSession.Value.Year.ToString();
@@ -230,7 +230,7 @@ namespace Talvovio
             // its path parses to something other than fauxCompletionDate, and "No", the default
             // button, cancels the save.
             String pathToDuplicateOfIdenticalSessionProofedNumber =
-                MainForm.anotherSameDaySessionHavingIdenticalWordsProofed(title, (int)this.numWordsThisSession.Value, this.dtProgSession.Value);
+                this.anotherSameDaySessionHavingIdenticalWordsProofed(title, (int)this.numWordsThisSession.Value, this.dtProgSession.Value);
             if (pathToDuplicateOfIdenticalSessionProofedNumber.Trim().Length > 0 && System.IO.File.Exists(pathToDuplicateOfIdenticalSessionProofedNumber))
             {
                 msg = "An existing proofreading session progress file with the same month/day/year — ";
@@ -303,7 +303,7 @@ namespace Talvovio
             if (totalWordsForSessions + (int)this.numWordsThisSession.Value >= totalWordsForThisTitle)
             {
                 lines [2] = "new daily words needed:0.00";
-                MainForm.markThisTitleFinished(title);
+                this.markThisTitleFinished(title);
             }
             else if (proj.DueDateForProject > DateTime.Now)
             {
@@ -381,7 +381,7 @@ namespace Talvovio
                 String dateTimeExtracted = this.extractDateTimePortionFromProgressFilePath(currDirectory + destination);
                 DateTime fulInequalDateTime = this.buildFullDateTimeFromExtractedString(dateTimeExtracted);
                 cboProgressionFile.Items.Add(fulInequalDateTime.ToString());
-                int idx = MainForm.indexOfMatchingString(fulInequalDateTime.ToString(), cboProgressionFile);
+                int idx = this.indexOfMatchingString(fulInequalDateTime.ToString(), cboProgressionFile);
                 this.cboProgressionFile.SelectedIndex = idx;
 
                 msg += "DateTime progress was logged = " + fulInequalDateTime.ToString() + System.Environment.NewLine;

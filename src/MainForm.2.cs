@@ -405,6 +405,7 @@ namespace Talvovio
 			{
 				this.BackgroundImage = Image.FromFile(".\\Resources\\Images\\talvovioBg.jpg");
 				CenterToScreen();
+				blnSplashShowing = false;
 			}
 		}
 		

@@ -62,9 +62,10 @@ namespace Talvovio
         {
             if(blnSplashShowing==true)
             {
-                // Loads the image again on every mouse move while the splash is showing, and each
-                // load opens the file.
+                // The first mouse move while the splash is showing puts the background in its
+                // place; clearing the flag keeps later moves from loading it again.
                 this.BackgroundImage = Image.FromFile(@".\Resources\Images\talvovioBg.jpg");
+                blnSplashShowing = false;
             }
         }
 

@@ -8,6 +8,21 @@ namespace Talvovio
 	public enum TypeOfTransaction { PaymentByCustomer, RefundByProofreader }
 	public enum ThePaymentTypes { PayPal, PersonalCheck, Cash, CreditCard, DebitCard, CashiersCheck, Bitcoin, Free, MoneyOrder, WireTransfer }
 	[Serializable]
+	public class Person
+	{
+		private string name;
+		private string email;
+		private string website;
+		private string fb;
+		private string phone;
+
+		public string Name    {get{return name;}    set{name = value;}}
+		public string Email   {get{return email;}   set{email = value;}}
+		public string Website {get{return website;} set{website = value;}}
+		public string FB      {get{return fb;}      set{fb = value;}}
+		public string Phone   {get{return phone;}   set{phone = value;}}
+	}
+	[Serializable]
 	public class Customer : Person
 	{
 		public Customer(string name, string email, string website, string fb, string phone)
