@@ -1,0 +1,149 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Talvovio.Tests
+{
+	public class CustomerProofreaderTests
+	{
+		static string[] Filed(App app, string folder, string file)
+		{
+			return File.ReadAllLines(Path.Combine(app.Dir, "Resources", folder, file));
+		}
+
+		[Fact]
+		public void NewCustomerIsFiledListedAndCounted()
+		{
+			App.Run(app =>
+			{
+				app.AddCustomer("Ann Lee", "ann@example.com");
+
+				Assert.Equal(new[] { "Name^Ann Lee", "Email^ann@example.com", "Website^{blank}", "FB^{blank}", "Phone^{blank}" },
+				             Filed(app, "Customers", "annlee.txt"));
+				Assert.Contains("Ann Lee", app.Get<ListBox>("lbxCusters").Items.Cast<string>());
+				Assert.StartsWith("Cust: 1;", app.Get<ToolStripStatusLabel>("statusLabel").Text);
+				Assert.Empty(app.Messages);
+			});
+		}
+
+		[Fact]
+		public void PickingAFiledCustomerShowsItsDataAndANewEntryHidesIt()
+		{
+			App.Run(app =>
+			{
+				app.AddCustomer("Ann Lee", "ann@example.com", "5551234567");
+				app.Menu("toolStripMenuItem1");
+				app.Select("lbxCusters", "Ann Lee");
+
+				Assert.True(app.Get<GroupBox>("gbSelectedCuster").Visible);
+				Assert.Equal("Ann Lee", app.Text("txtFiledCusterName"));
+				Assert.Equal("ann@example.com", app.Text("txtFiledCusterEmail"));
+				Assert.Equal("", app.Text("txtFiledCusterWebsite"));
+				Assert.Equal("5551234567", app.Text("txtFiledCusterPhone"));
+
+				app.Raise("txtCustomerName", "Enter");
+				Assert.False(app.Get<GroupBox>("gbSelectedCuster").Visible);
+				Assert.Equal(-1, app.Get<ListBox>("lbxCusters").SelectedIndex);
+			});
+		}
+
+		[Fact]
+		public void EachUpdateButtonRewritesTheCustomerFileKeepingBlanks()
+		{
+			App.Run(app =>
+			{
+				app.AddCustomer("Ann Lee");
+				app.Menu("toolStripMenuItem1");
+				app.Select("lbxCusters", "Ann Lee");
+				Assert.Equal("", app.Text("txtFiledCusterEmail"));
+
+				foreach (string field in new[] { "Email", "Website", "FB", "Phone" })
+				{
+					app.Type("txtFiledCuster" + field, field.ToLower() + "-new");
+					app.Click("btnUpdateFiledCuster" + field);
+					Assert.Contains(field + "^" + field.ToLower() + "-new", Filed(app, "Customers", "annlee.txt"));
+				}
+				app.Type("txtFiledCusterWebsite", "");
+				app.Click("btnUpdateFiledCusterPhone");
+				Assert.Equal(new[] { "Name^Ann Lee", "Email^email-new", "Website^{blank}", "FB^fb-new", "Phone^phone-new" },
+				             Filed(app, "Customers", "annlee.txt"));
+				Assert.Empty(app.Messages);
+			});
+		}
+
+		[Fact]
+		public void CustomerChecks()
+		{
+			App.Run(app =>
+			{
+				app.AddCustomer("Ann");
+				Assert.True(app.Said("Customer's name must be minimum of 4 character in length."));
+				app.AddCustomer("Customer name");
+				Assert.True(app.Said("Please change the placeholder text to a valid customer name."));
+				Assert.Empty(app.Files("Customers"));
+
+				app.AddCustomer("Ann Lee");
+				app.AddCustomer("ann lee");
+				Assert.True(app.Said("A customer file on ann lee already exists."));
+				Assert.Single(app.Files("Customers"));
+
+				app.Menu("toolStripMenuItem1");
+				app.Select("lbxCusters", "Ann Lee");
+				app.Type("txtFiledCusterName", "Nobody Here");
+				app.Click("btnUpdateFiledCusterEmail");
+				Assert.True(app.Said("Couldn't find customer file to update: .\\Resources\\Customers\\nobodyhere.txt"));
+			});
+		}
+
+		[Fact]
+		public void NewProofreaderIsFiledListedViewedAndUpdated()
+		{
+			App.Run(app =>
+			{
+				app.AddProofreader("Sam Reed", "sam@example.com");
+				Assert.Equal(new[] { "Name^Sam Reed", "Email^sam@example.com", "Website^{blank}", "FB^{blank}", "Phone^{blank}" },
+				             Filed(app, "Proofreaders", "samreed.txt"));
+				Assert.Contains("Sam Reed", app.Get<ListBox>("lbxProofers").Items.Cast<string>());
+				Assert.Contains("Proofers: 1;", app.Get<ToolStripStatusLabel>("statusLabel").Text);
+
+				app.Menu("toolStripMenuItem3");
+				app.Raise("txtProoferName", "Enter");
+				app.Select("lbxProofers", "Sam Reed");
+				Assert.True(app.Get<GroupBox>("gbSelectedProofer").Visible);
+				Assert.Equal("sam@example.com", app.Text("txtFiledProoferEmail"));
+				Assert.Equal("", app.Text("txtFiledProoferWebsite"));
+
+				foreach (string field in new[] { "Email", "Website", "FB", "Phone" })
+				{
+					app.Type("txtFiledProofer" + field, field.ToLower() + "-new");
+					app.Click("btnUpdateFiledProofer" + field);
+					Assert.Contains(field + "^" + field.ToLower() + "-new", Filed(app, "Proofreaders", "samreed.txt"));
+				}
+				Assert.Empty(app.Messages);
+			});
+		}
+
+		[Fact]
+		public void ProofreaderChecksAndTheListFollowsTheFiles()
+		{
+			App.Run(app =>
+			{
+				app.AddProofreader("Sam");
+				Assert.True(app.Said("Proofreader's name must be minimum of 4 character in length."));
+				Assert.Empty(app.Files("Proofreaders"));
+
+				app.AddProofreader("Sam Reed");
+				app.Raise("txtProoferName", "Enter");
+				app.Select("lbxProofers", "Sam Reed");
+				app.Type("txtFiledProoferName", "Nobody Here");
+				app.Click("btnUpdateFiledProoferPhone");
+				Assert.True(app.Said("Couldn't find proofreader file to update: .\\Resources\\Proofreaders\\nobodyhere.txt"));
+
+				File.WriteAllLines(Path.Combine(app.Dir, "Resources", "Proofreaders", "kimpark.txt"),
+				                   new[] { "Name^Kim Park", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}" });
+				Assert.True(app.PumpUntil(() => app.Get<ListBox>("lbxProofers").Items.Contains("Kim Park"), 5000));
+			});
+		}
+	}
+}
