@@ -983,37 +983,42 @@ namespace Talvovio
 			// 
 			// txtFiledProoferName
 			// 
+			this.txtFiledProoferName.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtFiledProoferName.Location = new System.Drawing.Point(90, 40);
 			this.txtFiledProoferName.Name = "txtFiledProoferName";
-			this.txtFiledProoferName.Size = new System.Drawing.Size(320, 20);
+			this.txtFiledProoferName.Size = new System.Drawing.Size(320, 22);
 			this.txtFiledProoferName.TabIndex = 5;
 			// 
 			// txtFiledProoferEmail
 			// 
+			this.txtFiledProoferEmail.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtFiledProoferEmail.Location = new System.Drawing.Point(90, 65);
 			this.txtFiledProoferEmail.Name = "txtFiledProoferEmail";
-			this.txtFiledProoferEmail.Size = new System.Drawing.Size(320, 20);
+			this.txtFiledProoferEmail.Size = new System.Drawing.Size(320, 22);
 			this.txtFiledProoferEmail.TabIndex = 6;
 			// 
 			// txtFiledProoferWebsite
 			// 
+			this.txtFiledProoferWebsite.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtFiledProoferWebsite.Location = new System.Drawing.Point(90, 90);
 			this.txtFiledProoferWebsite.Name = "txtFiledProoferWebsite";
-			this.txtFiledProoferWebsite.Size = new System.Drawing.Size(320, 20);
+			this.txtFiledProoferWebsite.Size = new System.Drawing.Size(320, 22);
 			this.txtFiledProoferWebsite.TabIndex = 7;
 			// 
 			// txtFiledProoferFB
 			// 
+			this.txtFiledProoferFB.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtFiledProoferFB.Location = new System.Drawing.Point(90, 115);
 			this.txtFiledProoferFB.Name = "txtFiledProoferFB";
-			this.txtFiledProoferFB.Size = new System.Drawing.Size(320, 20);
+			this.txtFiledProoferFB.Size = new System.Drawing.Size(320, 22);
 			this.txtFiledProoferFB.TabIndex = 8;
 			// 
 			// txtFiledProoferPhone
 			// 
+			this.txtFiledProoferPhone.Font = new System.Drawing.Font("Courier New", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.txtFiledProoferPhone.Location = new System.Drawing.Point(90, 140);
 			this.txtFiledProoferPhone.Name = "txtFiledProoferPhone";
-			this.txtFiledProoferPhone.Size = new System.Drawing.Size(320, 20);
+			this.txtFiledProoferPhone.Size = new System.Drawing.Size(320, 22);
 			this.txtFiledProoferPhone.TabIndex = 9;
 			// 
 			// btnUpdateFiledProoferEmail
@@ -1938,8 +1943,6 @@ namespace Talvovio
 			// 
 			// MainForm
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(994, 661);
 			this.Controls.Add(this.pnlNewCustomer);
 			this.Controls.Add(this.pnlNewProofreader);
