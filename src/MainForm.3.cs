@@ -537,6 +537,9 @@ namespace Talvovio
                 case "debitcard":
                     toRet = ThePaymentTypes.DebitCard;
                     break;
+                case "free":
+                    toRet = ThePaymentTypes.Free;
+                    break;
                 case "moneyorder":
                     toRet = ThePaymentTypes.MoneyOrder;
                     break;

@@ -326,7 +326,7 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = cboPaymentType.Items[cboPaymentType.SelectedIndex].ToString();
+                        string frminputparamer = _pt.PaymentType.ToString();
                         if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
                         {
                             ptPayTypeCorrect = true;
@@ -474,7 +474,7 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = cboPaymentType.Items[cboPaymentType.SelectedIndex].ToString();
+                        string frminputparamer = _pt.PaymentType.ToString();
                         if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
                         {
                             ptPayTypeCorrect = true;
@@ -619,7 +619,7 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = cboPaymentType.Items[cboPaymentType.SelectedIndex].ToString();
+                        string frminputparamer = _pt.PaymentType.ToString();
                         if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
                         {
                             ptPayTypeCorrect = true;

@@ -358,6 +358,10 @@ namespace Talvovio
 					{
 						t.TransAmountCents = int.Parse(pair[1]);
 					}
+					if (pair[0] == "TransactionType" && pair[1] == "RefundByProofreader")
+					{
+						t.TransType = TypeOfTransaction.RefundByProofreader;
+					}
 					if (pair[0] == "Title")
 					{
 						t.Title = pair[1];
@@ -365,6 +369,10 @@ namespace Talvovio
 					if (pair[0] == "TransactionDate")
 					{
 						t.TransactionDate = DateTime.Parse(pair[1]);
+					}
+					if (pair[0] == "PaymentType")
+					{
+						t.PaymentType = GetPaymentTypeBasedOnStringDescriptor(pair[1]);
 					}
 				}
 			}
