@@ -421,10 +421,11 @@ namespace Talvovio
             }
 
             // The progress file name is built from the title's initials plus the author and
-            // proofreader initials found in the project files.
+            // proofreader initials found in the project files. Sessions logged for the title under
+            // Progress\year\month\day count as progress data too.
             string filePath = @".\Resources\Progress\" + createFilenameForProgressionsOnProject(projTitle);
 
-            if (!thereMightBeProgressionFileOfThisPattern(filePath))
+            if (!thereMightBeProgressionFileOfThisPattern(filePath) && ListFilesForAllProgressSessionsForTitle(projTitle).Count < 1)
             {
                 pojectReport.Append("There isn't any proofreading progress data for this title");
 
@@ -586,10 +587,8 @@ namespace Talvovio
 
                         if (numTrans == 1)
                         {
-                            // Cents are joined without padding, so 5 dollars and 7 cents reads
-                            // "5.7"; the last-word fix below turns a trailing ".0" into ".00" only
-                            // for the amount that ends the sentence.
-                            firstTransAmount = p.TransAmountDollars.ToString() + "." + p.TransAmountCents.ToString();
+                            // Cents always take two digits, so 5 dollars and 7 cents reads "5.07".
+                            firstTransAmount = p.TransAmountDollars.ToString() + "." + p.TransAmountCents.ToString("00");
                             if (firstTransAmount.EndsWith("."))
                             {
                                 firstTransAmount += ".00";
@@ -598,9 +597,7 @@ namespace Talvovio
 
                         if (numTrans == 2)
                         {
-                            secondTransAmount = p.TransAmountDollars.ToString() + "." + p.TransAmountCents.ToString();
-                            // Only a trailing ".0" gets a second zero; other single-digit cents
-                            // are left as they are.
+                            secondTransAmount = p.TransAmountDollars.ToString() + "." + p.TransAmountCents.ToString("00");
                             if (secondTransAmount.EndsWith(".0"))
                             {
                                 secondTransAmount += "0";

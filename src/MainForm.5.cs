@@ -1268,16 +1268,10 @@ namespace Talvovio
             lblInitiatingTransaction.Text = "Initial transaction: " + @"""" + theEarliestPayment.TransType.ToString() + @""" ";
             lblInitiatingTransaction.Text += "transaction occurred " + theEarliestPayment.TransactionDate.ToShortDateString();
             lblInitiatingTransaction.Text += Environment.NewLine;
-            // Builds the amount from whole dollars and cents; 2000 dollars and 5 cents gives "$
-            // 2,000.5", because cents are not padded to two digits.
+            // Builds the amount from whole dollars and two cent digits; 2000 dollars and 5 cents
+            // gives "$ 2,000.05".
             string paymentamount = "$ " + string.Format("{0:#,##0}", theEarliestPayment.TransAmountDollars) + ".";
-            paymentamount += theEarliestPayment.TransAmountCents.ToString();
-            // Only a zero cents value is padded: 0 cents turns "$ 2,000.0" into "$ 2,000.00",
-            // while 50 cents stays "$ 2,000.50".
-            if(paymentamount.EndsWith("0") && theEarliestPayment.TransAmountCents == 0)
-            {
-                paymentamount += "0";  // turns a single 0 for no cents into 00, e.g. $ 2,000.00
-            }
+            paymentamount += theEarliestPayment.TransAmountCents.ToString("00");
             lblInitiatingTransaction.Text += "Payment amount: " + paymentamount + "; ";
             lblInitiatingTransaction.Text += "Payment type: " + theEarliestPayment.PaymentType.ToString();
 

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Talvovio.Tests
+{
+	public class ProjectTests
+	{
+		[Fact]
+		public void ProjectIsCreatedFromItsFirstPayment()
+		{
+			App.Run(app =>
+			{
+				DateTime paid = DateTime.Today.AddDays(-10), due = DateTime.Today.AddDays(30);
+				app.AddProofreader("Sam Reed");
+				app.AddCustomer("Ann Lee");
+				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 100, 0, date: paid);
+				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, due);
+
+				Assert.Contains("Payment amount: $ 100.00; Payment type: PayPal", app.Text("lblInitiatingTransaction"));
+				Assert.Equal(new[] { "Proofreader^Sam Reed", "Customer^Ann Lee", "InitiationDate^" + paid.ToShortDateString() + " 12:00:00 AM",
+				                     "DueDate^" + due, "CompletionDate^1/1/1800 12:00:00 AM", "Title^The Long Road", "TotalWords^60000", "WordsProofed^0" },
+				             File.ReadAllLines(Path.Combine(app.Dir, "Resources", "Projects", "samr_annl_thelon.txt")));
+				Assert.Contains("The Long Road", app.Get<ComboBox>("cboProjectTitle").Items.Cast<string>());
+				Assert.Empty(app.Messages);
+			});
+		}
+
+		[Fact]
+		public void PickingAProjectShowsItsDataAndReport()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
+				app.Menu("newToolStripMenuItem");
+				app.Select("cboProjectTitle", "The Long Road");
+
+				Assert.Equal("Sam Reed", app.Text("txtProoferOfSelectedProject"));
+				Assert.Equal("Ann Lee", app.Text("txtCusterOfSelectedProject"));
+				Assert.Equal(DateTime.Today.AddDays(-10).ToShortDateString() + " 12:00:00 AM", app.Text("txtInitDateofSelectedProject"));
+				Assert.Equal(DateTime.Today.AddDays(30).ToString(), app.Text("txtDueDateOfSelectedProject"));
+				Assert.Equal("not finished", app.Text("txtCompleteDateOfSelectedProject"));
+				Assert.Equal("60,000", app.Text("txtTotalWordsOfSelectedProject"));
+				Assert.Equal("0", app.Text("txtProofedOfSelectedProject"));
+				string report = app.Text("txtReport");
+				Assert.StartsWith("A proofreading project for title \"The Long Road\" was initiated on " + DateTime.Today.AddDays(-10).ToShortDateString(), report);
+				Assert.Contains("There isn't any proofreading progress data for this title, but it hasn't been completed.", report);
+				Assert.EndsWith("Proofreading project \"The Long Road\" has one transaction: $100.00. ", report);
+			});
+		}
+
+		[Fact]
+		public void SevenCentsShowTwoCentDigits()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000, 5, 7);
+				Assert.Contains("Payment amount: $ 5.07;", app.Text("lblInitiatingTransaction"));
+				app.Select("cboProjectTitle", "The Long Road");
+				Assert.EndsWith("has one transaction: $5.07. ", app.Text("txtReport"));
+			});
+		}
+
+		[Fact]
+		public void SaveChecks()
+		{
+			App.Run(app =>
+			{
+				app.Menu("newToolStripMenuItem");
+				Assert.Contains("You must create a proofreader file before a project can be created.", app.Text("lblNewProject"));
+
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 50);
+				Assert.True(app.Said("You cannot create a project with word-length < 100"));
+				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(200));
+				Assert.True(app.Said("The Due date cannot be farther than six months in the future from Init date..."));
+				Assert.Empty(app.Files("Projects"));
+
+				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(-9));
+				Assert.Contains("DueDate^" + DateTime.Today.AddDays(-7), File.ReadAllLines(app.Files("Projects").Single()));
+				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(30));
+				Assert.True(app.Said("Not saved: Project 'The Long Road' is already saved to file."));
+				Assert.Single(app.Files("Projects"));
+
+				app.Menu("newToolStripMenuItem");
+				app.Get<NumericUpDown>("numUpDownTotalWords").Value = 5000;
+				app.Click("btnSaveNewProject");
+				Assert.True(app.Said("Be sure you've selected proofreader, customer, and book title..."));
+			});
+		}
+
+		[Fact]
+		public void TheReportSeesALoggedSession()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
+				app.LogSession("Sam Reed", "The Long Road", 1500);
+				app.Menu("newToolStripMenuItem");
+				app.Select("cboProjectTitle", "The Long Road");
+				Assert.DoesNotContain("There isn't any proofreading progress data", app.Text("txtReport"));
+			});
+		}
+
+		[Fact]
+		public void ModifyProjectDataShowsItsNotice()
+		{
+			App.Run(app =>
+			{
+				app.Menu("toolStripMenuItemModDueDate");
+				Label header = app.Get<Label>("lblModProjHeader");
+				Assert.Same(app.Get<Panel>("pnlModifyDueDate"), header.Parent);
+				Assert.True(header.Visible);
+				Assert.Contains("this functionality not yet implemented", header.Text);
+			});
+		}
+	}
+}
