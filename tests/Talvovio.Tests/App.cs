@@ -142,7 +142,10 @@ namespace Talvovio.Tests
 			Pump();
 		}
 
-		public bool Said(string part) { return Messages.Any(m => m.Contains(part)); }
+		public void AssertSaid(string part)
+		{
+			Assert.True(Messages.Any(m => m.Contains(part)), "No message holds: " + part + "\nMessages:\n" + string.Join("\n", Messages));
+		}
 
 		public string[] Files(string folder)
 		{

@@ -78,21 +78,21 @@ namespace Talvovio.Tests
 			App.Run(app =>
 			{
 				app.AddCustomer("Ann");
-				Assert.True(app.Said("Customer's name must be minimum of 4 character in length."));
+				app.AssertSaid("Customer's name must be minimum of 4 character in length.");
 				app.AddCustomer("Customer name");
-				Assert.True(app.Said("Please change the placeholder text to a valid customer name."));
+				app.AssertSaid("Please change the placeholder text to a valid customer name.");
 				Assert.Empty(app.Files("Customers"));
 
 				app.AddCustomer("Ann Lee");
 				app.AddCustomer("ann lee");
-				Assert.True(app.Said("A customer file on ann lee already exists."));
+				app.AssertSaid("A customer file on ann lee already exists.");
 				Assert.Single(app.Files("Customers"));
 
 				app.Menu("toolStripMenuItem1");
 				app.Select("lbxCusters", "Ann Lee");
 				app.Type("txtFiledCusterName", "Nobody Here");
 				app.Click("btnUpdateFiledCusterEmail");
-				Assert.True(app.Said("Couldn't find customer file to update: .\\Resources\\Customers\\nobodyhere.txt"));
+				app.AssertSaid("Couldn't find customer file to update: .\\Resources\\Customers\\nobodyhere.txt");
 			});
 		}
 
@@ -130,7 +130,7 @@ namespace Talvovio.Tests
 			App.Run(app =>
 			{
 				app.AddProofreader("Sam");
-				Assert.True(app.Said("Proofreader's name must be minimum of 4 character in length."));
+				app.AssertSaid("Proofreader's name must be minimum of 4 character in length.");
 				Assert.Empty(app.Files("Proofreaders"));
 
 				app.AddProofreader("Sam Reed");
@@ -138,7 +138,7 @@ namespace Talvovio.Tests
 				app.Select("lbxProofers", "Sam Reed");
 				app.Type("txtFiledProoferName", "Nobody Here");
 				app.Click("btnUpdateFiledProoferPhone");
-				Assert.True(app.Said("Couldn't find proofreader file to update: .\\Resources\\Proofreaders\\nobodyhere.txt"));
+				app.AssertSaid("Couldn't find proofreader file to update: .\\Resources\\Proofreaders\\nobodyhere.txt");
 
 				File.WriteAllLines(Path.Combine(app.Dir, "Resources", "Proofreaders", "kimpark.txt"),
 				                   new[] { "Name^Kim Park", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}" });

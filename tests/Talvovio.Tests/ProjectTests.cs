@@ -72,21 +72,21 @@ namespace Talvovio.Tests
 				Assert.Contains("You must create a proofreader file before a project can be created.", app.Text("lblNewProject"));
 
 				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 50);
-				Assert.True(app.Said("You cannot create a project with word-length < 100"));
+				app.AssertSaid("You cannot create a project with word-length < 100");
 				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(200));
-				Assert.True(app.Said("The Due date cannot be farther than six months in the future from Init date..."));
+				app.AssertSaid("The Due date cannot be farther than six months in the future from Init date...");
 				Assert.Empty(app.Files("Projects"));
 
 				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(-9));
 				Assert.Contains("DueDate^" + DateTime.Today.AddDays(-7), File.ReadAllLines(app.Files("Projects").Single()));
 				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(30));
-				Assert.True(app.Said("Not saved: Project 'The Long Road' is already saved to file."));
+				app.AssertSaid("Not saved: Project 'The Long Road' is already saved to file.");
 				Assert.Single(app.Files("Projects"));
 
 				app.Menu("newToolStripMenuItem");
 				app.Get<NumericUpDown>("numUpDownTotalWords").Value = 5000;
 				app.Click("btnSaveNewProject");
-				Assert.True(app.Said("Be sure you've selected proofreader, customer, and book title..."));
+				app.AssertSaid("Be sure you've selected proofreader, customer, and book title...");
 			});
 		}
 

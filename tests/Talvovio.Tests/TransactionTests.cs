@@ -66,27 +66,27 @@ namespace Talvovio.Tests
 				WithPeople(app);
 				app.Menu("transactionToProjectToolStripMenuItem");
 				app.Click("btnCreateTransaction");
-				Assert.True(app.Said("No customer has been selected."));
+				app.AssertSaid("No customer has been selected.");
 				app.Select("lbxCustTrans", "Ann Lee");
 				app.Click("btnCreateTransaction");
-				Assert.True(app.Said("No proofreader has been selected."));
+				app.AssertSaid("No proofreader has been selected.");
 
 				app.Select("lbxProofTrans", "Sam Reed");
 				app.Click("btnCreateTransaction");
-				Assert.True(app.Said("You didn't specify a book title."));
+				app.AssertSaid("You didn't specify a book title.");
 				app.Type("txtTitleToBeProofed", "A");
 				app.Click("btnCreateTransaction");
-				Assert.True(app.Said("Book title must be a minimum of two characters in length."));
+				app.AssertSaid("Book title must be a minimum of two characters in length.");
 				Assert.Empty(app.Files("Transactions"));
 
 				app.Get<RadioButton>("rdoProofRefund").Checked = true;
 				app.Select("cboPaymentType", "Free");
-				Assert.True(app.Said("the payment type cannot be \"Free\"."));
+				app.AssertSaid("the payment type cannot be \"Free\".");
 				Assert.Equal("PayPal", app.Text("cboPaymentType"));
 				app.Get<RadioButton>("rdoCustPayment").Checked = true;
 				app.Select("cboPaymentType", "Free");
 				app.Get<RadioButton>("rdoProofRefund").Checked = true;
-				Assert.True(app.Said("Unable to set Refund: "));
+				app.AssertSaid("Unable to set Refund: ");
 				Assert.True(app.Get<RadioButton>("rdoCustPayment").Checked);
 			});
 		}
@@ -102,7 +102,7 @@ namespace Talvovio.Tests
 				Assert.Equal(new[] { "Values shown on screen were not saved: An identical transaction already exists on file!" }, app.Messages);
 
 				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 250, 5, "Credit Card", date: day.AddDays(-5));
-				Assert.True(app.Said("Save transaction?: A transaction on file is quite similar"));
+				app.AssertSaid("Save transaction?: A transaction on file is quite similar");
 				Assert.Single(app.Files("Transactions"));
 			});
 		}
