@@ -783,7 +783,7 @@ namespace Talvovio
                 int totalProgs = cboProgressionFile.Items.Count;
                 string totPrgs = string.Format("{0:#,##0.##}", totalProgs);
                 lblTotalSessions.Text = @"Total progress sessions:" + Environment.NewLine;
-                this.lblTotalSessions.Text += totPrgs + " words";
+                this.lblTotalSessions.Text += totPrgs;
 
                 string theItem = cboProgressionFile.Items[cboProgressionFile.SelectedIndex].ToString();
 

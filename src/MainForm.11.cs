@@ -174,6 +174,7 @@ namespace Talvovio
         private DateTime parseProgressFileFullPathToDateTime(string _full)
         {
             DateTime rv = fauxCompletionDate;
+            _full = _full.Replace('/', '\\');
             char[] delimiters = { '\\' };
             // Dropping a trailing ".txt" lets the last path segment be read as the time of day,
             // e.g. ".../Progress/2015/3/7/14_05_09.txt" gives segments "14", "05" and "09".

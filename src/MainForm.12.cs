@@ -129,47 +129,6 @@ namespace Talvovio
             destination = destination.Substring(destination.LastIndexOf("/") + 6, destination.Length - (destination.LastIndexOf("/") + 6));
             destination = destination.Replace(":", "_") + ".txt";  // we avoid using ":" for file names so folder can be placed on the clipboard
 
-            String pmProgFile = string.Empty;
-            String destTime = string.Empty;
-            String path2ProgFile = currDirectory + destination;
-            char[] delimitArray = path2ProgFile.ToCharArray();
-            
-            int _hour = 0;
-            int _min = 0;
-            int _second = 0;
-
-            // Takes the last 19 characters of the path, keeps what follows the last backslash and
-            // drops ".txt", e.g. "\2_05_09.txt" gives "2_05_09". That splits on '_' into hour 2,
-            // minute 5, second 9.
-            if (path2ProgFile.Length > 25)
-            {
-                for (int a = delimitArray.Length - 1; a > delimitArray.Length - 20; a--)
-                    destTime = delimitArray[a].ToString() + destTime;
-
-                int loc = destTime.LastIndexOf("\\");
-                destTime = destTime.Substring(loc + 1, destTime.Length - (loc + 1));
-                destTime = destTime.Substring(0, destTime.Length - 4);
-
-                char[] charSeparator = new char[] { '_' };
-                string[] result = destTime.Split(charSeparator, StringSplitOptions.RemoveEmptyEntries);
-
-                _hour = Int32.Parse(result [0]);
-                _min = Int32.Parse(result [1]);
-                _second = Int32.Parse(result [2]);
-            }
-
-            String firstPart = DateTime.Now.ToString();
-            // The AM/PM test reads the current clock, not the picker. When it ends in "PM", the
-            // hour is raised by MAX_TAG_LENGTH and that name goes into pmProgFile, which the save
-            // step later prefers over the normal destination.
-            String last2CharsDateTime = firstPart.Substring(DateTime.Now.ToString().Length - 2, 2);
-            if (last2CharsDateTime == "PM") // if PM session
-            {
-                _hour += MAX_TAG_LENGTH;
-                destTime = _hour.ToString() + "_" + _min.ToString() + "_" + _second.ToString() + ".txt";
-                pmProgFile = currDirectory + destTime;
-            }
-
             String msg = "Logging progress on '" + title + "' to...";
             msg += Environment.NewLine;
             msg += Environment.NewLine;
@@ -347,14 +306,12 @@ namespace Talvovio
 
             try
             {
-                // The picker is reset to now and the file name is rebuilt from it, so the saved
-                // name reflects the moment of saving rather than the time entered. Both values are
-                // sliced as described above.
+                // The picker is reset to now and the file name is taken from it on the 24-hour
+                // clock that the readers expect, e.g. "15_05_09.txt", so the saved name reflects
+                // the moment of saving rather than the time entered. The check, the write and the
+                // session combo all use this one name.
                 this.dtProgTime.Value = DateTime.Now;
-                timeStr = this.dtProgTime.Value.ToString();
-                destination = timeStr.Substring(0, timeStr.ToString().Length - 3);
-                destination = destination.Substring(destination.LastIndexOf("/") + 6, destination.Length - (destination.LastIndexOf("/") + 6));
-                destination = destination.Replace(":", "_") + ".txt";
+                destination = this.dtProgTime.Value.ToString("H_mm_ss") + ".txt";
 
                 String url = currDirectory + destination;
 
@@ -365,20 +322,13 @@ namespace Talvovio
                     MessageBox.Show("Can't save because '" + destination + "' already exists.");
                     return; // Warns user that the time of day is exactly the same as a pre-existing progress session's
                 }
-                if (pmProgFile.Length > 0)
-                {
-                    File.WriteAllLines(pmProgFile, lines);
-                }
-                else
-                {
-                    File.WriteAllLines(currDirectory + destination, lines);
-                }
+                File.WriteAllLines(url, lines);
 
                 this.updateStatusLabel();
 
                 // Turns the new file's path back into a DateTime, adds it to the session combo and
                 // selects it, so the combo holds one entry per session.
-                String dateTimeExtracted = this.extractDateTimePortionFromProgressFilePath(currDirectory + destination);
+                String dateTimeExtracted = this.extractDateTimePortionFromProgressFilePath(url);
                 DateTime fulInequalDateTime = this.buildFullDateTimeFromExtractedString(dateTimeExtracted);
                 cboProgressionFile.Items.Add(fulInequalDateTime.ToString());
                 int idx = this.indexOfMatchingString(fulInequalDateTime.ToString(), cboProgressionFile);
@@ -538,12 +488,12 @@ namespace Talvovio
         }
 
         /// <summary>
-        /// The 5,000 limit is tested against toComplete.WordsProofed. When the test passes, the
-        /// session box is filled with toComplete.StillNeeded; otherwise only a message is shown.
+        /// The 5,000 limit is tested against toComplete.StillNeeded, the words still lacking. When
+        /// the test passes, the session box is filled with them; otherwise only a message is shown.
         /// </summary>
         void ChkCompleteCheckedChanged(object sender, EventArgs e)
         {
-            if (toComplete.WordsProofed <= 5000)
+            if (toComplete.StillNeeded <= 5000)
                 this.numWordsThisSession.Value = (decimal)toComplete.StillNeeded;
             else
             {

@@ -557,7 +557,8 @@ namespace Talvovio
 		{
 			// The offset of 8 is the length of "Progress\", so the result starts just after that
 			// folder name. If "Progress\" is absent, IndexOf returns -1 and the substring starts
-			// at index 7 of the whole path.
+			// at index 7 of the whole path. A path written with '/' is read as if it used '\'.
+			_full = _full.Replace('/', '\\');
 			int pos = _full.IndexOf(@"Progress\") + 8;
 			string extracted_dateTimePortionOfPath = _full.Substring(pos, (_full.Length - pos));
 
@@ -588,9 +589,9 @@ namespace Talvovio
 			string tmp = timeArray[0] + ":" + timeArray[1] + ":" + timeArray[2];
 			int hourNo = Convert.ToInt32(timeArray[0]);
 
-			// The AM/PM suffix is chosen by comparing the hour to MAX_TAG_LENGTH; an hour of 14
-			// gives "14:05:09 PM", which DateTime.Parse may reject.
-			if (hourNo > MAX_TAG_LENGTH)
+			// The hour is on a 24-hour clock: from 12 on it is PM, as in
+			// parseProgressFileFullPathToDateTime, so "14:05:09 PM" reads as 2:05:09 PM.
+			if (hourNo > 11)
 			{
 				tmp += " PM";
 			}
