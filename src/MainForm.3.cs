@@ -42,12 +42,15 @@ namespace Talvovio
             lbxTransByCust.Font = new Font("Courier New", 11, FontStyle.Bold);
             lbxTransByCust.SelectedIndex = -1;    // no selection
 
-            // Both counts must be above zero before the combo box is filled; if either is zero the
-            // picker and the transaction group are hidden and the header says why.
+            // Both counts must be above zero before the combo box is filled and the picker shown;
+            // if either is zero the picker and the transaction group are hidden and the header says
+            // why.
             int numTransOnFile = transactionsOnFile();
             int numCustOnFile = customersOnFile();
             if (numTransOnFile > 0 && numCustOnFile > 0)
             {
+                this.cboTransByCustomers.Visible = true;
+                this.lblSelectCustToViewTrans.Visible = true;
                 lblNewViewTransByCustHeader.Text += "(Transactions on file: " + numTransOnFile.ToString() + "; ";
                 lblNewViewTransByCustHeader.Text += "Customers on file: " + numCustOnFile.ToString() + ")";
 

@@ -398,13 +398,8 @@ namespace Talvovio
 					lblBookTitleThisTrans.Text = "Title: " + t.Title;
 					lblBookTitleThisTrans.AutoSize = true;
 					lblBookTitleThisTrans.Visible = true;
-					lblAmountThisTrans.Text = "Amount: $ " + t.Dollars + "." + t.Cents;
-					// Cents is stored as an integer string, so 0 would show as "$ 12.0"; the
-					// padding gives "$ 12.00". Other single digits such as "5" still show as ".5".
-					if (t.Cents == "0")
-					{
-						lblAmountThisTrans.Text += "0";
-					}
+					// Dollars and Cents are stored as integer strings; "12" and "5" show as "$ 12.05".
+					lblAmountThisTrans.Text = "Amount: " + convertToDollarsAndCents(int.Parse(t.Dollars) * 100 + int.Parse(t.Cents));
 					lblAmountThisTrans.AutoSize = true;
 					lblAmountThisTrans.Visible = true;
 					lblPymtTypeThisTransaction.Text = "Payment: " + t.PaymentType;

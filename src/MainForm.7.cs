@@ -25,8 +25,8 @@ namespace Talvovio
 			DateTime earliest = DateTime.Now;
 			DateTime most_recent = DateTime.Now.AddYears(-15);
 			DateTime[] dates;    // used to calc time between transactions
-			int least_trans_total_cents = 500000;
-			int most_trans_total_cents = 0;
+			int least_trans_total_cents = int.MaxValue;
+			int most_trans_total_cents = -1;
 			double this_trans_total_cents;
 			double avg = 0;
 			int all_trans_totalcents = 0;
@@ -88,8 +88,8 @@ namespace Talvovio
 					this_trans_total_cents = (100 * amtDollars + amtCents);
 					all_trans_totalcents += (int)this_trans_total_cents;
 
-					// The least amount starts at 500000 cents ($5,000), so a set where every job
-					// pays more leaves index_of_least_amount at -1 and the lookup below throws.
+					// The least amount starts above and the most below any amount, so the first
+					// file sets both indexes, free jobs and jobs over $5,000 included.
 					if (this_trans_total_cents < least_trans_total_cents)
 					{
 						least_trans_total_cents = (int)this_trans_total_cents;
@@ -160,8 +160,7 @@ namespace Talvovio
 			string totalDollarsUsingNumericFormat = string.Format("{0:#,##0}", totalDollars);
 			e.Result += "Total earnings across " + fileIndex.ToString() + " ";
 			e.Result += "transaction(s) ranging from " + earliest.ToShortDateString() + Environment.NewLine;
-			// totalCents is printed unpadded, so 5 cents shows as ".5" rather than ".05".
-			e.Result += "to " + most_recent.ToShortDateString() + " was $ " + totalDollarsUsingNumericFormat + "." + totalCents.ToString() + ". ";
+			e.Result += "to " + most_recent.ToShortDateString() + " was $ " + totalDollarsUsingNumericFormat + "." + totalCents.ToString("00") + ". ";
 			e.Result += "File index of least paying job: " + index_of_least_amount.ToString() + "; ";
 			e.Result += "Index of best" + Environment.NewLine + "paying job: " + index_of_most_amount.ToString() + Environment.NewLine;
 
@@ -185,13 +184,7 @@ namespace Talvovio
 			e.Result += "   Title: " + t_mostPayingJob.Title + Environment.NewLine;
 			e.Result += "   TransType: " + t_mostPayingJob.TransType.ToString() + ", Amount: $";
 			string dollarsAmountOfOneTransactionUSINGNumericFormat = string.Format("{0:#,##0}", t_mostPayingJob.TransAmountDollars) + ".";
-			e.Result += dollarsAmountOfOneTransactionUSINGNumericFormat + t_mostPayingJob.TransAmountCents.ToString();
-			// Appends a trailing zero rather than a leading one, so 5 cents prints as "50" after
-			// the point.
-			if (t_mostPayingJob.TransAmountCents.ToString().Length < 2)
-			{
-				e.Result += "0";
-			}
+			e.Result += dollarsAmountOfOneTransactionUSINGNumericFormat + t_mostPayingJob.TransAmountCents.ToString("00");
 			e.Result += ", TransactionDate: " + t_mostPayingJob.TransactionDate.ToShortDateString() + Environment.NewLine;
 
 			e.Result += "   PaymentType: " + t_mostPayingJob.PaymentType.ToString() + " (trans: " + custData.NumberOfTransactions.ToString();
@@ -210,12 +203,7 @@ namespace Talvovio
 
 			e.Result += "   TransType: " + t_leastPayingJob.TransType.ToString() + ", Amount: $";
 			string dollarsAmountOfOneTransaction_leastAmt = string.Format("{0:#,##0}", t_leastPayingJob.TransAmountDollars) + ".";
-			e.Result += dollarsAmountOfOneTransaction_leastAmt + t_leastPayingJob.TransAmountCents.ToString();
-
-			if (t_leastPayingJob.TransAmountCents.ToString().Length < 2)
-			{
-				e.Result += "0";
-			}
+			e.Result += dollarsAmountOfOneTransaction_leastAmt + t_leastPayingJob.TransAmountCents.ToString("00");
 			e.Result += ", TransactionDate: " + t_leastPayingJob.TransactionDate.ToShortDateString() + Environment.NewLine;
 
 			e.Result += "   PaymentType: " + t_leastPayingJob.PaymentType.ToString() + " (trans: " + custData.NumberOfTransactions.ToString();
@@ -240,9 +228,9 @@ namespace Talvovio
 			// change while the worker runs.
 			if (transactions > 1)
 			{
-				// Divides the whole span by the number of jobs, not by the number of gaps: three
-				// jobs over 10 days gives 3.33 days, not 5.
-				avg_gap_days = (num_days_inYear/(double)fileIndex);
+				// Divides the whole span by the number of gaps between jobs: three jobs over 10
+				// days give 5 days.
+				avg_gap_days = (num_days_inYear/(double)(fileIndex - 1));
 
 				e.Result += DecimalPlaceNoRounding(avg_gap_days, 2).ToString() + " days" + "; " ;
 			}
@@ -264,8 +252,8 @@ namespace Talvovio
 		}
 
 		/// <summary>
-		/// Turns cents into "dollars.cents" with no currency sign. Only ".0" is padded, so 1205
-		/// gives "12.5", not "12.05".
+		/// Turns cents into "dollars.cents" with no currency sign and two cent digits, so 1205
+		/// gives "12.05".
 		/// </summary>
 		private string GetDollarsAndCentsRepresentationOfTotalCents(int total_cents)
 		{
@@ -279,12 +267,7 @@ namespace Talvovio
 				total_dollars++;
 			}
 
-			s = total_dollars.ToString() + "." + total_cents.ToString();
-
-			if (s.EndsWith(".0"))
-			{
-				s += "0";
-			}
+			s = total_dollars.ToString() + "." + total_cents.ToString("00");
 
 			return s;
 		}

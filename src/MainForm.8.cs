@@ -666,12 +666,13 @@ namespace Talvovio
 			  string strGrandRevenue = convertToDollarsAndCents(lifetimeRevenue);
 			  
 			  // Removing the "$ " prefix leaves a plain number for double.Parse, which is then
-			  // reformatted with group separators, e.g. 1234.56 shows as "1,234.56".
+			  // reformatted with group separators and two cent digits, e.g. 1234.5 shows as
+			  // "1,234.50".
 			  if(strGrandRevenue.StartsWith("$ ")) strGrandRevenue = strGrandRevenue.Substring(2, strGrandRevenue.Length - 2);
 			 
 			  double dvalgrandRevenue = double.Parse(strGrandRevenue);
 			  
-			  string strDvalgrandRevenue = string.Format("{0:#,##0.##}", ((decimal) dvalgrandRevenue));
+			  string strDvalgrandRevenue = string.Format("{0:#,##0.00}", ((decimal) dvalgrandRevenue));
 			  
 			  lblFilesParsed.Text += strDvalgrandRevenue + Environment.NewLine + Environment.NewLine;	
 			

@@ -43,7 +43,7 @@ namespace Talvovio.Tests
 
 		public readonly MainForm Form;
 		public readonly string Dir;
-		/// <summary>Every message box shown, as "caption: text", in order.</summary>
+		/// <summary>Every message box shown, as "caption: text", and every unhandled exception, in order.</summary>
 		public readonly List<string> Messages = new List<string>();
 		/// <summary>Answers for Yes/No boxes, in order; a box with none left gets No.</summary>
 		public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
@@ -71,13 +71,30 @@ namespace Talvovio.Tests
 			Environment.CurrentDirectory = Dir;
 			watcher.Tick += AnswerMessageBoxes;
 			watcher.Start();
+			Application.ThreadException += RecordUnhandled;
 			Form = new MainForm();
+			// Mono's WindowsFormsSynchronizationContext posts to a control made on the first UI
+			// thread of the process; background work here must come back to this test's thread.
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			SynchronizationContext.SetSynchronizationContext(new FormContext(Form));
 			Form.Show();
 			Pump();
 		}
 
+		sealed class FormContext : SynchronizationContext
+		{
+			readonly Control target;
+			public FormContext(Control target) { this.target = target; }
+			public override void Post(SendOrPostCallback d, object state) { target.BeginInvoke(d, state); }
+			public override void Send(SendOrPostCallback d, object state) { target.Invoke(d, state); }
+			public override SynchronizationContext CreateCopy() { return this; }
+		}
+
+		void RecordUnhandled(object sender, ThreadExceptionEventArgs e) { Messages.Add("Unhandled: " + e.Exception); }
+
 		public void Dispose()
 		{
+			Application.ThreadException -= RecordUnhandled;
 			watcher.Dispose();
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
 			Environment.CurrentDirectory = home;
