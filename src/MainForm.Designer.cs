@@ -1228,7 +1228,7 @@ namespace Talvovio
 			// 
 			this.dtTransactionDate.Location = new System.Drawing.Point(450, 490);
 			this.dtTransactionDate.Name = "dtTransactionDate";
-			this.dtTransactionDate.Size = new System.Drawing.Size(200, 20);
+			this.dtTransactionDate.Size = new System.Drawing.Size(260, 20);
 			this.dtTransactionDate.TabIndex = 15;
 			this.dtTransactionDate.Leave += new System.EventHandler(this.DtTransactionDateLeave);
 			// 
