@@ -35,7 +35,8 @@ namespace Talvovio.Tests
 
 				string file = app.Files("Progress").Single();
 				Assert.Equal(Path.Combine(app.Dir, "Resources", "Progress", session.Year.ToString(), session.Month.ToString(), session.Day.ToString()), Path.GetDirectoryName(file));
-				Assert.Contains(Path.GetFileName(file), new[] { before.ToString("H_mm_ss") + ".txt", after.ToString("H_mm_ss") + ".txt" });
+				TimeSpan named = TimeSpan.ParseExact(Path.GetFileNameWithoutExtension(file), @"h\_mm\_ss", null);
+				Assert.InRange(named, before.TimeOfDay - TimeSpan.FromSeconds(1), after.TimeOfDay);
 				string[] lines = File.ReadAllLines(file);
 				Assert.Equal(new[] { "proofed:1500", "in title:The Long Road" }, lines.Take(2));
 				Assert.StartsWith("new daily words needed:", lines[2]);
@@ -43,8 +44,7 @@ namespace Talvovio.Tests
 				app.AssertSaid("Proofreading session data was successfully recorded: ");
 				Assert.Equal("Total proofed all sessions:" + NL + "1,500 words", app.Text("lblTotWrdAllSess"));
 				Assert.Equal("Percent done: 2.50 %", app.Text("lblPercentDone"));
-				DateTime named = DateTime.Today.Add(TimeSpan.ParseExact(Path.GetFileNameWithoutExtension(file), @"h\_mm\_ss", null));
-				Assert.Equal(new[] { session.Date.Add(named.TimeOfDay).ToString() }, app.Get<ComboBox>("cboProgressionFile").Items.Cast<string>());
+				Assert.Equal(new[] { session.Date.Add(named).ToString() }, app.Get<ComboBox>("cboProgressionFile").Items.Cast<string>());
 			});
 		}
 
