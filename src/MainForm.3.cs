@@ -601,10 +601,6 @@ namespace Talvovio
                         if (numTrans == 2)
                         {
                             secondTransAmount = p.TransAmountDollars.ToString() + "." + p.TransAmountCents.ToString("00");
-                            if (secondTransAmount.EndsWith(".0"))
-                            {
-                                secondTransAmount += "0";
-                            }
                         }
                     }
                 }
@@ -619,34 +615,6 @@ namespace Talvovio
             if (numTrans == 2)
             {
                 toRet += "two transactions: $" + firstTransAmount + " and $" + secondTransAmount + ". ";
-            }
-
-            char[] spaceChar = { ' ' };
-            // The last word is the second amount, the first amount, or the word "has"; when it
-            // ends in a digit, a dot and a dot, a "0" goes before the full stop, so "$5.0."
-            // becomes "$5.00.".
-            string[] words = toRet.Split(spaceChar, StringSplitOptions.RemoveEmptyEntries);
-            string lastWord = words[words.GetUpperBound(0)];
-
-            if (lastWord.Length >= 3)
-            {
-                string lastChar = lastWord.Substring(lastWord.Length - 1, 1);
-                string nextToLastChar = lastWord.Substring(lastWord.Length - 2, 1);
-                string secondToLastChar = lastWord.Substring(lastWord.Length - 3, 1);
-
-                if (lastChar == "." && secondToLastChar == ".")
-                {
-                    // reassemble last word to having correct last few spots
-                    string preferredLastWord = lastWord.Substring(0, lastWord.Length - 3);
-                    preferredLastWord += secondToLastChar;
-                    preferredLastWord += nextToLastChar;
-                    preferredLastWord += "0";
-                    preferredLastWord += lastChar;
-
-                    // Replace changes every copy of the last word in the string, so an identical
-                    // first amount is padded too.
-                    toRet = toRet.Replace(lastWord, preferredLastWord);
-                }
             }
 
             return toRet;
