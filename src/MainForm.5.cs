@@ -1257,8 +1257,7 @@ namespace Talvovio
 
             transConsideredForNewProject = RetrieveListOfTransactionsMatchingTheseParameters(prfstr, clstr, prjstr);
             // The list holds every transaction file whose proofreader, customer and title match
-            // exactly, so it can include refunds and other transaction types as well as customer
-            // payments.
+            // exactly, refunds included; the project starts from the earliest customer payment.
             ProofreadTransaction theEarliestPayment = pickEarliestCustomerPayment(transConsideredForNewProject);
             
             // does what it says on the tin

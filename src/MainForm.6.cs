@@ -14,21 +14,21 @@ namespace Talvovio
 			// pickEarliestCustomerPayment requires no references to fields of this MainForm instance in order to work
 		private ProofreadTransaction pickEarliestCustomerPayment(List<ProofreadTransaction> lpt)
 		{
-			// Two passes: the first finds the earliest date before now, the second returns the
-			// last transaction on that date, so ties pick the later one in list order. With an
-			// empty list, or only dates from now on, the result is null.
+			// Only customer payments count. Two passes: the first finds the earliest payment date
+			// before now, the second returns the last payment on that date, so ties pick the later
+			// one in list order. With no payment before now, the result is null.
 			ProofreadTransaction pt = null;
 			DateTime earliest = DateTime.Now;
 			foreach (ProofreadTransaction p in lpt)
 			{
-				if (p.TransactionDate < earliest)
+				if (p.TransType == TypeOfTransaction.PaymentByCustomer && p.TransactionDate < earliest)
 				{
 					earliest = p.TransactionDate;
 				}
 			}
 			foreach (ProofreadTransaction p in lpt)
 			{
-				if (p.TransactionDate == earliest)
+				if (p.TransType == TypeOfTransaction.PaymentByCustomer && p.TransactionDate == earliest)
 				{
 					pt = p;
 				}

@@ -29,6 +29,27 @@ namespace Talvovio.Tests
 		}
 
 		[Fact]
+		public void AnEarlierRefundDoesNotStartTheProject()
+		{
+			App.Run(app =>
+			{
+				app.AddProofreader("Sam Reed");
+				app.AddCustomer("Ann Lee");
+				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 250, 7, "Credit Card");
+				// A transaction file is named from the save minute; the payment's file gets a suffix
+				// so that the refund saved within the same minute can be filed beside it.
+				string payment = app.Files("Transactions").Single();
+				File.Move(payment, payment.Replace(".txt", "_first.txt"));
+				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 35, 50, refund: true, date: DateTime.Today.AddDays(-1));
+				app.AddProject("Sam Reed", "Ann Lee", "The Long Road", 60000, DateTime.Today.AddDays(30));
+
+				Assert.Contains("\"PaymentByCustomer\" transaction occurred " + DateTime.Today.ToShortDateString(), app.Text("lblInitiatingTransaction"));
+				Assert.Contains("Payment amount: $ 250.07; Payment type: CreditCard", app.Text("lblInitiatingTransaction"));
+				Assert.Contains("InitiationDate^" + DateTime.Today.ToShortDateString() + " 12:00:00 AM", File.ReadAllLines(app.Files("Projects").Single()));
+			});
+		}
+
+		[Fact]
 		public void PickingAProjectShowsItsDataAndReport()
 		{
 			App.Run(app =>
