@@ -202,8 +202,11 @@ namespace Talvovio
                             msgExtraData = @"No proofreading session data found for title ";
                             msgExtraData += @"""" + title + @"""";
                             // no proofreading sessional progress found. 
-                            // must mean the proofreading effort for this title is 0% done.
+                            // must mean the proofreading effort for this title is 0% done,
+                            // with no words and no sessions so far.
                             lblPercentDone.Text = "Percent done: 0.00 %";
+                            lblTotWrdAllSess.Text = @"Total words proofed across" + Environment.NewLine + @"all sessions: 0";
+                            lblTotalSessions.Text = @"Total proofread" + Environment.NewLine + @"sessions: 0";
                         }
 
                         #region sort the progress made in list from earliest to latest

@@ -74,6 +74,23 @@ namespace Talvovio.Tests
 		}
 
 		[Fact]
+		public void ATitleWithNoSessionsStartsItsTotalsAtZero()
+		{
+			App.Run(app =>
+			{
+				WithProject(app).LogSession("Sam Reed", "The Long Road", 1500);
+				app.AddCustomer("Bo Park");
+				app.AddTransaction("Bo Park", "Sam Reed", "Tin Harbor", 100, 0, date: DateTime.Today.AddDays(-10));
+				app.AddProject("Sam Reed", "Bo Park", "Tin Harbor", 6000, DateTime.Today.AddDays(30));
+				app.Pump(1100);
+				app.LogSession("Sam Reed", "Tin Harbor", 5200);
+
+				Assert.Equal("Total proofed all sessions:" + NL + "5,200 words", app.Text("lblTotWrdAllSess"));
+				Assert.Equal("Total progress sessions:" + NL + "1", app.Text("lblTotalSessions"));
+			});
+		}
+
+		[Fact]
 		public void CompleteAtNextLogFillsInTheWordsStillNeeded()
 		{
 			App.Run(app =>
