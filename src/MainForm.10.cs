@@ -95,8 +95,9 @@ namespace Talvovio
                                 // Empty pieces are removed, so a blank line or a line holding only
                                 // ':' gives an empty array, and array[0] throws
                                 // IndexOutOfRangeException. The catch below looks for that message
-                                // and asks about blank lines.
-                                string[] array = lineItem.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+                                // and asks about blank lines. Only the first ':' separates, so a
+                                // title may hold colons of its own.
+                                string[] array = lineItem.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
                                 // The "proofed" line has to come before the "in title" line,
                                 // because the count is added to the total only when the title line
                                 // is reached. Otherwise a value of 0 or one left over from an
@@ -120,11 +121,9 @@ namespace Talvovio
                                 // file's contents.
                                 string strWeNeedFromPath = extractDateTimePortionFromProgressFilePath(sourceFile.FullName);
                                 System.DateTime _dtExtracted = buildFullDateTimeFromExtractedString(strWeNeedFromPath);
-                                // This runs for every line once the title has matched, so a file
-                                // with lines after its "in title" line adds more ProgressMade
-                                // entries. The combobox check below only stops duplicate
-                                // timestamps in the display list.
-                                if (_extractedTitleFROMfile.Trim().ToLower() == title.Trim().ToLower())
+                                // This runs on the matching "in title" line alone, so each file
+                                // adds one ProgressMade entry.
+                                if (array[0] == "in title" && _extractedTitleFROMfile.Trim().ToLower() == title.Trim().ToLower())
                                 {
                                     ProgressMade _progMade = new ProgressMade();
                                     _progMade.Title = _extractedTitleFROMfile;
@@ -480,6 +479,7 @@ namespace Talvovio
                     }
                     #endregion
                 } // end of if the progression directory exists...
+                this.Cursor = Cursors.Default;
             }
             // Resets the session-words box to 1 and selects its one digit, so the next number
             // typed replaces it.
@@ -680,16 +680,16 @@ namespace Talvovio
                     // lineItem array[01].
                     foreach (string lineItem in linesProgressFile)
                     {
-                        string[] array = lineItem.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+                        string[] array = lineItem.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
                         if (array[0] == "proofed")
                             proofedInArray = int.Parse(array[1]);
                         if (array[0] == "in title")
                             extractedTitle = array[1];
                     }
 
-                    // Unlike the title handler, this compares titles exactly, with case and spaces
-                    // counted, so the total here can be different from the one shown on screen.
-                    if (extractedTitle == _title)
+                    // As in the title handler, titles are compared ignoring case and surrounding
+                    // spaces, so the total here agrees with the one shown on screen.
+                    if (extractedTitle.Trim().ToLower() == _title.Trim().ToLower())
                         runningTotalOfWordsProofed += proofedInArray;
                 }
             }
@@ -721,13 +721,12 @@ namespace Talvovio
                 {
                     string[] linesProgressFile = new string[3];
                     linesProgressFile = System.IO.File.ReadAllLines(sourceFile.FullName);
+                    // proofedInArray holds the file's "proofed" count until its matching title
+                    // line adds it to the total.
+                    int proofedInArray = 0;
                     foreach (string lineItem in linesProgressFile)
                     {
-                        string[] array = lineItem.Split(delim, StringSplitOptions.RemoveEmptyEntries);
-                        // proofedInArray is reset on every line, so a line adds a count only if it
-                        // is both "proofed" and the matching title. Lines of those kinds never do
-                        // both, so this total comes out as zero.
-                        int proofedInArray = 0;
+                        string[] array = lineItem.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
                         if (array[0] == "proofed")
                             proofedInArray = int.Parse(array[1]);
                         if ((array[0] == "in title" && array[1] == _title))

@@ -21,11 +21,15 @@ namespace Talvovio
                 {
                     string extracted_date_and_time = extractDateTimePortionFromProgressFilePath(progress_file.FullName);
                     progress.DateAndTimeProgressOccurred = buildFullDateTimeFromExtractedString(extracted_date_and_time);
+                    progress.Title = null;
                     string[] this_file_contents = File.ReadAllLines(progress_file.FullName);
                     foreach (string line in this_file_contents)
                     {
-                        string[] split_line = line.Split(delim, StringSplitOptions.RemoveEmptyEntries);
-                        // A blank line leaves the split array empty, so reading element 0 throws.
+                        // Only the first ':' separates, so a title may hold colons of its own.
+                        string[] split_line = line.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
+                        // A blank line leaves the split array empty and is passed over.
+                        if (split_line.Length < 1)
+                            continue;
                         if (split_line[0] == "proofed")
                         {
                             progress.WordsProofedThisSession = Int32.Parse(split_line[1]);
@@ -35,8 +39,8 @@ namespace Talvovio
                             progress.Title = split_line[1];
                         }
                         // The match is tested after every line, so it can succeed as soon as both
-                        // fields are set. Title and time carry over from the previous file until
-                        // they are overwritten.
+                        // fields are set. Each file starts with no title, so only its own title
+                        // can match.
                         if (progress.Title == _title && progress.DateAndTimeProgressOccurred == _dt)
                         {
                             progress.Filepath = progress_file.FullName;
@@ -66,7 +70,10 @@ namespace Talvovio
                     this_file_contents = File.ReadAllLines(progress_file.FullName);
                     foreach (string line in this_file_contents)
                     {
-                        string[] split_line = line.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+                        string[] split_line = line.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
+                        // A blank line is passed over.
+                        if (split_line.Length < 1)
+                            continue;
                         if (split_line[0] == "proofed")
                         {
                             words = Int32.Parse(split_line[1]);
@@ -152,7 +159,7 @@ namespace Talvovio
                     foreach (string line in this_file_contents)
                     {
 
-                        string[] split_line = line.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+                        string[] split_line = line.Split(delim, 2, StringSplitOptions.RemoveEmptyEntries);
                         if (split_line[0] == "proofed")
                         {
                             words = Int32.Parse(split_line[1]);
@@ -207,10 +214,10 @@ namespace Talvovio
             string time = hr_min_sec[0] + ":" + hr_min_sec[1] + ":" + hr_min_sec[2] + " " + ampm;
                
             debugger += "time of day is " + time;
-            // The month comes first, so this string parses correctly only under a culture that
-            // reads dates month-first.
+            // The month comes first, and the string is read month-first whatever the current
+            // culture.
             string s_date = month + "/" + day + "/" + year + " " + time;
-            rv = DateTime.Parse(s_date);
+            rv = DateTime.Parse(s_date, System.Globalization.CultureInfo.InvariantCulture);
             return rv;
         }
         private Int32 getIndexOfElementContainingWord(string _word, string[] containingArray)

@@ -120,14 +120,9 @@ namespace Talvovio
             if (!Directory.Exists(currDirectory))            
                 Directory.CreateDirectory(currDirectory);       
 
-            // Derives an H_MM_SS.txt name from the time picker. Dropping the last 3 chars removes
-            // " AM"/" PM", and starting 6 chars after the last '/' skips a four-digit year and the
-            // space. This expects a month/day/year culture format, e.g. "…/YYYY 2:05:09 PM"
-            // becomes "2_05_09.txt".
-            String timeStr = this.dtProgTime.Value.ToString();
-            String destination = timeStr.Substring(0, timeStr.ToString().Length - 3);
-            destination = destination.Substring(destination.LastIndexOf("/") + 6, destination.Length - (destination.LastIndexOf("/") + 6));
-            destination = destination.Replace(":", "_") + ".txt";  // we avoid using ":" for file names so folder can be placed on the clipboard
+            // Derives an H_MM_SS.txt name from the time picker on the 24-hour clock, whatever the
+            // culture, e.g. 2:05:09 PM becomes "14_05_09.txt".
+            String destination = this.dtProgTime.Value.ToString("H_mm_ss") + ".txt";  // we avoid using ":" for file names so folder can be placed on the clipboard
 
             String msg = "Logging progress on '" + title + "' to...";
             msg += Environment.NewLine;
@@ -218,7 +213,7 @@ namespace Talvovio
             String hold = this.dtProgSession.Value.ToString();
             DateTime dateTime = DateTime.Parse(hold);
 
-            if (dateTime > System.DateTime.Now.AddSeconds(-2)) 
+            if (dateTime > System.DateTime.Now.AddSeconds(2)) 
             {
                 msg = "Please modify date and time of day so they don't represent a time in the future.";
                 MessageBox.Show(msg, "Proofreading progress not logged...");
@@ -421,9 +416,9 @@ namespace Talvovio
 
         /// <summary>
         /// Searches every .txt file under progsDir and its subfolders and returns those whose "in
-        /// title" line equals _title exactly, letter case included. Progress lines are split on
-        /// ':', so only the text before any further colon in a stored title is compared. An absent
-        /// folder gives an empty list.
+        /// title" line equals _title exactly, letter case included. Progress lines are split at
+        /// their first ':', so a stored title may hold colons of its own. An absent folder gives an
+        /// empty list.
         /// </summary>
         private List<String> ListFilesForAllProgressSessionsForTitle(String _title)
         {
@@ -443,7 +438,7 @@ namespace Talvovio
                     // get progress file lines
                     foreach(String line in lines)
                     {
-                        String[] defs = line.Split(splitter, StringSplitOptions.RemoveEmptyEntries);
+                        String[] defs = line.Split(splitter, 2, StringSplitOptions.RemoveEmptyEntries);
                         // A file is added once for each matching line it contains.
                         if (defs[0] == "in title" && defs [1] == _title)
                             lstPaths.Add(fi.FullName);

@@ -165,11 +165,11 @@ namespace Talvovio
 			  string strOngoingWordsTotal = string.Format("{0:#,##0.##}", (decimal) ongoingWordsTotal );
 			  string strGrandTotalWords = string.Format("{0:#,##0.##}", (decimal) grandTotalWords);
 			  
-			  string srtTodayStr = DateTime.Today.ToShortDateString();
+			  string srtTodayStr = DateTime.Today.ToString("M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			  char[] monthsDelimiter = new char[1] { Convert.ToChar('/') };
 			  
-			  // Splitting the short date on '/' assumes a month/day/year pattern, so index 2 is
-			  // the year, 0 the month and 1 the day.
+			  // The date is written month/day/year whatever the current culture, so splitting it
+			  // on '/' gives index 2 the year, 0 the month and 1 the day.
 			  string[] monthsDayYearArray = srtTodayStr.Split(monthsDelimiter, StringSplitOptions.RemoveEmptyEntries);
 			  
 			  // With an M/d/yyyy short date the folder is .\Resources\Progress\yyyy\M\d, relative
@@ -201,9 +201,9 @@ namespace Talvovio
 								
 				  foreach(string segment in fourLines)
 				  {
-					// Each line is "key:value"; only the text between the first and second colon
-					// is used as the value, so a title containing a colon is cut short.
-					string[] subSegments = segment.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+					// Each line is "key:value"; only the first colon separates, so a title may
+					// hold colons of its own.
+					string[] subSegments = segment.Split(delimiter, 2, StringSplitOptions.RemoveEmptyEntries);
 					
 					if(subSegments[0] == "proofed")
 					{

@@ -77,7 +77,8 @@ namespace Talvovio
 			string detail_line = string.Empty;
 			int ongoing_project_ctr = 0;
 
-			ProofreadProject lastPP = LastProofreadProjectInList(_pp);
+			// The last of this proofreader's projects is the one repeated with the count below.
+			ProofreadProject lastPP = LastProofreadProjectInList(_pp.FindAll(p => p.ProofreaderName == _proofer));
 
 			foreach (ProofreadProject pp in _pp)
 			{
@@ -132,8 +133,8 @@ namespace Talvovio
 			}
 			if (ongoing_project_ctr > 0)
 			{
-				// Appends to detail_line, which still holds the last project's text, so that line
-				// is repeated before the count in the returned string.
+				// Appends to detail_line, which still holds this proofreader's last project, left out
+				// of the loop above, so that line comes before the count in the returned string.
 				detail_line += "   Number of ongoing projects for proofreader " + _proofer + ": ";
 				formatted_report += "   Number of ongoing projects for proofreader " + _proofer + ": ";
 				detail_line += ongoing_project_ctr.ToString() + System.Environment.NewLine;
@@ -502,7 +503,7 @@ namespace Talvovio
 					wordsProofed = Convert.ToInt32(split1[1]);
 				}
 
-				string[] split2 = values[1].Split(charSplitter, StringSplitOptions.RemoveEmptyEntries);
+				string[] split2 = values[1].Split(charSplitter, 2, StringSplitOptions.RemoveEmptyEntries);
 				if (split2[0] == "in title")
 				{
 					string _title = split2[1];
@@ -530,22 +531,21 @@ namespace Talvovio
 								{
 									title = split3[1];
 								}
-								if (split3[0] == "WordsProofed")
+								if (split3[0] == "TotalWords")
 								{
 									bookLength = Convert.ToInt32(split3[1]);
 								}
+							}
 
-								// Runs after every line, so the progress file is rewritten once
-								// per line from the match onward. The new lines contain no ':'
-								// separators.
-								if (_title == title)
-								{
-									string[] vals = new string[4];
-									vals[0] = "proofed" + wordsProofed.ToString();
-									vals[1] = "in title" + title;
-									vals[2] = "book length" + bookLength.ToString();
-									System.IO.File.WriteAllLines(_file, vals);
-								}
+							// Runs once the whole project file is read, so the progress file is
+							// rewritten once, in its own "key:value" form.
+							if (_title == title)
+							{
+								string[] vals = new string[3];
+								vals[0] = "proofed:" + wordsProofed.ToString();
+								vals[1] = "in title:" + title;
+								vals[2] = "book length:" + bookLength.ToString();
+								System.IO.File.WriteAllLines(_file, vals);
 							}
 						}
 					}
@@ -601,14 +601,14 @@ namespace Talvovio
 			}
 
 			// Rebuilds the date as month/day/year, so "2014\03\07\09_15_00.txt" becomes
-			// "03/07/2014 09:15:00 AM"; parsing follows the current culture's date order.
+			// "03/07/2014 09:15:00 AM", read month-first whatever the current culture.
 			string shortDateString = split_2[1] + @"/" + split_2[2] + @"/" + split_2[0];
 			string fullDateString = shortDateString + " " + tmp;
 			try
 			{
 				// On a parse failure the error is shown and DateTime.Now is returned, so a bad
 				// file name reads as "now" instead of stopping the caller.
-				return_full_datetime = DateTime.Parse(fullDateString);
+				return_full_datetime = DateTime.Parse(fullDateString, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (Exception ex)
 			{
@@ -718,20 +718,23 @@ namespace Talvovio
 			List<ProgressMade> tmpList = _list;
 
 			// Loops until as many records are output as the input held. The filter below drops
-			// every record sharing the earliest timestamp, but only one of them is added, so
-			// duplicate timestamps empty tmpList early and later passes add the placeholder from
-			// an empty search.
+			// only the one record just added, so records sharing a timestamp are each kept.
 			while (returnList.Count < _list.Count)
 			{
 				ProgressMade pmTmp = progMadeEarliestRecord(tmpList);
 				returnList.Add(pmTmp);
 
 				List<ProgressMade> tmpList2 = new List<ProgressMade>();
+				bool dropped = false;
 				foreach (ProgressMade pm in tmpList)
 				{
-					if (pm.DateAndTimeProgressOccurred != pmTmp.DateAndTimeProgressOccurred)
+					if (dropped || pm.DateAndTimeProgressOccurred != pmTmp.DateAndTimeProgressOccurred)
 					{
 						tmpList2.Add(pm);
+					}
+					else
+					{
+						dropped = true;
 					}
 				}
 				tmpList = tmpList2;

@@ -86,12 +86,12 @@ namespace Talvovio
             char[] carry = { '^' };
             string[] parts;
             
-            // RemoveEmptyEntries means an empty value leaves only the key, so parts[1] throws
-            // rather than giving an empty string.
-            parts = _eightLines[0].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            // The names and the title keep empty entries, so an empty value reads as an empty
+            // string.
+            parts = _eightLines[0].Split(carry, StringSplitOptions.None);
             currProj.ProofreaderName = parts[1];
             
-            parts = _eightLines[1].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[1].Split(carry, StringSplitOptions.None);
             currProj.CustomerName = parts[1];
             
             parts = _eightLines[2].Split(carry, StringSplitOptions.RemoveEmptyEntries);
@@ -103,7 +103,7 @@ namespace Talvovio
             parts = _eightLines[4].Split(carry, StringSplitOptions.RemoveEmptyEntries);
             currProj.CompletionDate = DateTime.Parse(parts[1]);
             
-            parts = _eightLines[5].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[5].Split(carry, StringSplitOptions.None);
             currProj.Title = parts[1];
             
             parts = _eightLines[6].Split(carry, StringSplitOptions.RemoveEmptyEntries);
@@ -147,7 +147,8 @@ namespace Talvovio
                         strArray = File.ReadAllLines(file.FullName);
                         foreach (string str in strArray)
                         {
-                            string[] parts = str.Split(carry, StringSplitOptions.RemoveEmptyEntries);
+                            // Only the first ':' separates, so a title may hold colons of its own.
+                            string[] parts = str.Split(carry, 2, StringSplitOptions.RemoveEmptyEntries);
                             // Every line must contain a ':' with text before it, or parts[0] fails
                             // on an empty line; a line with text before ':' and nothing after it
                             // has no parts[1] and throws.
@@ -316,7 +317,8 @@ namespace Talvovio
                 string[] parts;
                 foreach (string line in strArry)
                 {
-                    parts = line.Split(carry, StringSplitOptions.RemoveEmptyEntries);
+                    // Only the first ':' separates, so a title may hold colons of its own.
+                    parts = line.Split(carry, 2, StringSplitOptions.RemoveEmptyEntries);
                     if (parts[0] == "proofed")
                         retval.Words = int.Parse(parts[1]);
                     if (parts[0] == "in title")

@@ -91,6 +91,52 @@ namespace Talvovio.Tests
 		}
 
 		[Fact]
+		public void ATitleWithAColonKeepsItsSessions()
+		{
+			App.Run(app =>
+			{
+				const string title = "Dune: The Sequel";
+				app.AddPaidProject("Sam Reed", "Ann Lee", title, 60000);
+				app.LogSession("Sam Reed", title, 1500);
+				app.Pump(1100);
+				app.LogSession("Sam Reed", title, 2000);
+				Assert.Contains("in title:" + title, File.ReadAllLines(app.Files("Progress").First()));
+
+				app.PickProgressTitle("Sam Reed", title);
+				Assert.Equal("Total words proofed across" + NL + "all sessions: 3,500", app.Text("lblTotWrdAllSess"));
+				app.Menu("totalWordsProofedToolStripMenuItem");
+				app.Select("cboProoferWordsProofed", "Sam Reed");
+				Assert.Contains("Total words proofed in ongoing projects: 3,500", app.Text("lblFilesParsed"));
+				Assert.Contains(" - in '" + title + "': 3,500 across 2 session(s)", app.Text("lblFilesParsed"));
+				app.Menu("newToolStripMenuItem");
+				app.Select("cboProjectTitle", title);
+				Assert.DoesNotContain("There isn't any proofreading progress data", app.Text("txtReport"));
+
+				app.Pump(1100);
+				app.LogSession("Sam Reed", title, 56500);
+				Assert.Equal("WordsProofed^60000", Project(app)[7]);
+				Assert.DoesNotContain(app.Messages, m => m.StartsWith("Unhandled"));
+			});
+		}
+
+		[Fact]
+		public void UnderADayFirstCultureSessionsReadBackAndCountToday()
+		{
+			App.Run(app =>
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+				WithProject(app);
+				app.LogSession("Sam Reed", "The Long Road", 1500, DateTime.Now.AddMinutes(-1));
+				DateTime named = DateTime.Today.Add(TimeSpan.ParseExact(Path.GetFileNameWithoutExtension(app.Files("Progress").Single()), @"h\_mm\_ss", null));
+				Assert.Equal(new[] { named.ToString() }, app.Get<ComboBox>("cboProgressionFile").Items.Cast<string>());
+				app.Menu("totalWordsProofedToolStripMenuItem");
+				app.Select("cboProoferWordsProofed", "Sam Reed");
+				Assert.Contains("Words proofed today: 1,500 across 1 session(s)", app.Text("lblFilesParsed"));
+				Assert.DoesNotContain(app.Messages, m => m.Contains("String was not recognized"));
+			});
+		}
+
+		[Fact]
 		public void CompleteAtNextLogFillsInTheWordsStillNeeded()
 		{
 			App.Run(app =>
@@ -123,6 +169,26 @@ namespace Talvovio.Tests
 				Assert.Contains("Words proofed today: 1,500 across 1 session(s)" + NL + " - in 'The Long Road': 1,500 across 1 session(s)", report);
 				Assert.Contains("\"The Long Road\" started " + DateTime.Today.AddDays(-10).ToShortDateString(), report);
 				Assert.True(app.PumpUntil(() => app.Get<ToolStripStatusLabel>("statusLabel").Text.Contains("proofed in " + DateTime.Now.Year + " (per 1 progress files): 1,500 words")));
+			});
+		}
+
+		[Fact]
+		public void EachProofreadersReportNamesItsOngoingProjectsOnce()
+		{
+			App.Run(app =>
+			{
+				WithProject(app);
+				app.AddProofreader("Kim Park");
+				app.AddTransaction("Ann Lee", "Kim Park", "Tin Harbor", 100, 0, date: DateTime.Today.AddDays(-10));
+				app.AddProject("Kim Park", "Ann Lee", "Tin Harbor", 6000, DateTime.Today.AddDays(30));
+				app.Menu("totalWordsProofedToolStripMenuItem");
+				foreach (string[] proofreaderAndTitle in new[] { new[] { "Sam Reed", "The Long Road" }, new[] { "Kim Park", "Tin Harbor" } })
+				{
+					app.Select("cboProoferWordsProofed", proofreaderAndTitle[0]);
+					string report = app.Text("lblFilesParsed");
+					Assert.Single(Regex.Matches(report, "\"" + proofreaderAndTitle[1] + "\" started"));
+					Assert.Contains("Number of ongoing projects for proofreader " + proofreaderAndTitle[0] + ": 1", report);
+				}
 			});
 		}
 
