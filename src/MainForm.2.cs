@@ -152,7 +152,8 @@ namespace Talvovio
 						// value becomes index 1.
 						string[] custData = custString.Split(delim, StringSplitOptions.RemoveEmptyEntries);
 
-						if( custData[0] == "Name" )
+						// A blank line or a name line with no value is passed over.
+						if( custData.Length > 1 && custData[0] == "Name" )
 						{
 							lbxCustTrans.Items.Add(custData[1]);
 						}
@@ -186,7 +187,7 @@ namespace Talvovio
 					foreach(string proofString in arrayOfProofStrings)
 					{
 						string[] proofData = proofString.Split(delim, StringSplitOptions.RemoveEmptyEntries);
-						if( proofData[0] == "Name" )
+						if( proofData.Length > 1 && proofData[0] == "Name" )
 						{
 							lbxProofTrans.Items.Add(proofData[1]);
 						}
@@ -368,8 +369,9 @@ namespace Talvovio
 					char[] delim = new char[] { '^' };
 					foreach(string proofString in arrayOfProofStrings)
 					{
+						// A blank line or a name line with no value is passed over.
 						string[] proofData = proofString.Split(delim, StringSplitOptions.RemoveEmptyEntries);
-						if( proofData[0] == "Name" )
+						if( proofData.Length > 1 && proofData[0] == "Name" )
 						{
 							lbxProofers.Items.Add(proofData[1]);
 						}
@@ -461,8 +463,6 @@ namespace Talvovio
 
 			cboProofreaderMakingProgress.Items.Clear();
 
-			char[] delim = new char[] { '^' };
-
 			// When the proofreader folder is missing, the combo stays empty and only the label
 			// explains why.
 			if( !Directory.Exists(proofersDir) )
@@ -476,13 +476,8 @@ namespace Talvovio
 
 				foreach(FileInfo fi in allfiles )
 				{
-					string[] arrayOfProofStrings = new string[5];
-					arrayOfProofStrings = File.ReadAllLines(fi.FullName);
-
-					// Here the name is read from the first line of each file, index 1 after the
-					// split. This assumes "Name^..." is always the first line.
-					string[] proofData = arrayOfProofStrings[0].Split(delim, StringSplitOptions.RemoveEmptyEntries);
-					cboProofreaderMakingProgress.Items.Add(proofData[1]);
+					// The shared name reader finds the "Name^..." line wherever it stands in the file.
+					cboProofreaderMakingProgress.Items.Add(getProoferNameFromProofreaderFile(fi.FullName));
 				}
 			}
 

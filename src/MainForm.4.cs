@@ -37,6 +37,9 @@ namespace Talvovio
                         // kept.
                         string[] fieldNameValues = filedDataLine.Split(charSeparators, 
                                                                        StringSplitOptions.RemoveEmptyEntries);
+                        // A blank line is passed over.
+                        if (fieldNameValues.Length < 1)
+                            continue;
                        // A line ending in the separator has no value after it, so it is skipped
                        // here and only a warning is shown; RemoveEmptyEntries would otherwise
                        // leave a single element and the [1] index below would throw.
@@ -120,6 +123,9 @@ namespace Talvovio
                     {
                         string[] fieldNameValues = filedDataLine.Split(charSeparators, 
                                                                        StringSplitOptions.RemoveEmptyEntries);
+                        // A blank line is passed over.
+                        if (fieldNameValues.Length < 1)
+                            continue;
                        if (!filedDataLine.EndsWith("^"))
                         {
                             switch (fieldNameValues[0])
@@ -581,7 +587,7 @@ namespace Talvovio
 			string path = convertProofreaderNameToLowercaseWithoutSpaces(txtProoferName.Text);
 			
 			// Flag cases where the proofreader's name is too short
-			if (((txtProoferName.Text.Length < 4)) || (path == ".txt"))
+			if (((txtProoferName.Text.Length < 4)) || (path.Length < 1))
 			{
 				// Flag that the proofreader's name must be a minimum of 4-char (mandatory)
 				MessageBox.Show("Proofreader's name must be minimum of 4 character in length.", "Name too short", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -640,8 +646,13 @@ namespace Talvovio
 				// Generate this proofreader's data file anew, filed away into proper folder.
 				string proofreaderFilePath = ".\\Resources\\Proofreaders\\" + path + ".txt";
 				
-				// WriteAllLines overwrites any existing file of the same name; unlike customers,
-				// no duplicate check is made for proofreaders.
+				// As for customers, a proofreader whose file already exists is not saved again.
+				if (File.Exists(proofreaderFilePath))
+				{
+					MessageBox.Show("A proofreader file on " + txtProoferName.Text + " already exists.", "File creation aborted",
+					                MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
 				File.WriteAllLines(proofreaderFilePath, linesToWrite);
 
 				warnWhichOptionalStuffWasOmitted += Environment.NewLine + Environment.NewLine;
@@ -686,7 +697,7 @@ namespace Talvovio
 			string path = convertProofreaderNameToLowercaseWithoutSpaces(txtCustomerName.Text);
 			
 			// Flag cases where the customer's name is too short
-			if (((txtCustomerName.Text.Length < 4)) || (path == ".txt"))
+			if (((txtCustomerName.Text.Length < 4)) || (path.Length < 1))
 			{
 				// Flag that the customer's name must be a minimum of 4-char (mandatory)
 				MessageBox.Show("Customer's name must be minimum of 4 character in length.", "Name too short", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -776,6 +787,7 @@ namespace Talvovio
 				{
 					// Show the confirmation image to indicate data was written successfully to file.
 					picCustUpdated.Size = new Size(225, 225);
+					if (picCustUpdated.Image != null) picCustUpdated.Image.Dispose();
 					picCustUpdated.Image = Image.FromFile(@"" + iconImagePath);
 					picCustUpdated.Visible = true;
 					// This timestamp lets the confirmation image be hidden after a short interval

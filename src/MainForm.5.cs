@@ -358,8 +358,8 @@ namespace Talvovio
                                                 }   
                                             }
                                         }
-                                        //
-                                        return answer;
+                                        // this file matches date or amount too; go on to the next file
+                                        break;
                                     }
                                 }
                             }
@@ -502,8 +502,8 @@ namespace Talvovio
                                                     answer = true;
                                                     return answer;
                                                 }   
-                                                //
-                                                return answer;
+                                                // the date matches too; go on to the next file
+                                                break;
                                             }
                                         }
                                     }
@@ -927,9 +927,11 @@ namespace Talvovio
                 {
                     char[] delimiter = new char[1];
                     delimiter[0] = '^';
-                    // Every line must have a key and a value; a blank line or a line with no value
-                    // has fewer than two entries and makes linearray[1] throw.
+                    // Every line must have a key and a value; a line with no value has one entry
+                    // and makes linearray[1] throw. A blank line is passed over.
                     string[] linearray = line.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                    if(linearray.Length < 1)
+                        continue;
 
                     // name
                     if(linearray[0] == "Name")
@@ -993,6 +995,9 @@ namespace Talvovio
                     char[] delimiter = new char[1];
                     delimiter[0] = '^';
                     string[] linearray = line.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                    // A blank line is passed over.
+                    if(linearray.Length < 1)
+                        continue;
 
                     // name
                     if(linearray[0] == "Name")

@@ -40,14 +40,14 @@ namespace Talvovio
 		// event handlers for MainForm
 		void NumUpDownDollarsEnter(object sender, EventArgs e)
 		{
-			// Selecting on entry lets a typed digit replace the shown value instead of inserting
+			// Selecting the whole value on entry lets a typed digit replace it instead of inserting
 			// beside it.
-			numUpDownDollars.Select(0,1);
+			numUpDownDollars.Select(0, numUpDownDollars.Text.Length);
 		}
 		
 		void NumUpDownCentsEnter(object sender, EventArgs e)
 		{
-			numUpDownCents.Select(0,1);
+			numUpDownCents.Select(0, numUpDownCents.Text.Length);
 		}
 		
 		void DtTransactionDateLeave(object sender, EventArgs e)
@@ -420,9 +420,8 @@ namespace Talvovio
 		private string[] namesOfProofreadersFromProofersDir()
 		{
 			String[] namearr;
-			// With no proofers directory a one-slot array holding null is returned, so callers
-			// receive one null name.
-			namearr = new String[1];
+			// With no proofers directory an empty array is returned, so callers receive no names.
+			namearr = new String[0];
 			{
 				if (Directory.Exists(proofersDir))
 				{
@@ -431,22 +430,13 @@ namespace Talvovio
 					FileInfo[] finfoArr;
 					finfoArr = dirInfo.GetFiles("*.txt");
 					namearr = new string[finfoArr.Length];
-					char[] splitter;
-					splitter = new char[] { '^', };
 					
 					int i;
 					i = 0;
 					foreach (FileInfo fi in finfoArr)
 					{
-						String[] arrayOfFiveLinesIfAllGoesWell;
-						arrayOfFiveLinesIfAllGoesWell = new string[5];
-								
-						arrayOfFiveLinesIfAllGoesWell = File.ReadAllLines(fi.FullName); 
-						String[] fields;
-						fields = arrayOfFiveLinesIfAllGoesWell[0].Split(splitter,StringSplitOptions.RemoveEmptyEntries);
-						// The name is taken from the first line's "key^name" field; an empty file
-						// or a line without a value makes this index fail.
-						namearr[i] = fields[1];
+						// The shared name reader finds the "Name^..." line wherever it stands in the file.
+						namearr[i] = getProoferNameFromProofreaderFile(fi.FullName);
 						i++;
 					}
 				}   // end-if Directory.Exists(proofersDir)
@@ -509,8 +499,7 @@ namespace Talvovio
 					for (int i = 0; i <= namearr.GetUpperBound(0); i++)
 					{
 						// Repeated visits add only names not yet present, so the combo box never
-						// holds duplicates; a null name from the missing-directory case is still
-						// added.
+						// holds duplicates.
 						if (!cboProoferWordsProofed.Items.Contains(namearr[i]))
 						{
 							cboProoferWordsProofed.Items.Add(namearr[i]);

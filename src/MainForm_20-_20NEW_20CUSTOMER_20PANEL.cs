@@ -64,9 +64,10 @@ namespace Talvovio {
 
                     foreach(string str in sContent) {
                         // With empty pieces removed, "Name^Ab^" splits to ["Name","Ab"], so
-                        // sParts[1] holds the name.
+                        // sParts[1] holds the name; a blank line or a name line with no value is
+                        // passed over.
                         sParts = str.Split(sDelimiter, StringSplitOptions.RemoveEmptyEntries);
-                        if(sParts[0] == "Name") {
+                        if(sParts.Length > 1 && sParts[0] == "Name") {
                             // Every "Name" line adds an entry in file order, with no sorting done
                             // here.
                             lbxCusters.Items.Add(sParts[1]);

@@ -94,6 +94,7 @@ namespace Talvovio {
                 // When the image file is absent, the picture box is hidden rather than left
                 // showing whatever image it held before.
                 if (File.Exists(newCustImageFilePath)) {
+                    if (picAddTrans.Image != null) picAddTrans.Image.Dispose();
                     picAddTrans.Image = Image.FromFile(newCustImageFilePath);
                     picAddTrans.Visible = true;
                 } else {
@@ -114,6 +115,7 @@ namespace Talvovio {
                 picAddTrans.Top = lblNewProject.Top + lblNewProject.Height + 15;
                 picAddTrans.Left = lblNewProject.Left + 65;
                 if (File.Exists(transAddImageFilePath)) {
+                    if (picAddTrans.Image != null) picAddTrans.Image.Dispose();
                     picAddTrans.Image = Image.FromFile(transAddImageFilePath);
                     picAddTrans.Visible = true;
                 } else {
@@ -350,7 +352,7 @@ namespace Talvovio {
                     // parameters for report textbox that opens up when project has unresolved txns
                     txtReport.ReadOnly = true;
                     txtReport.Multiline = true;
-                    txtReport.Left = this.Left = (txtProoferOfSelectedProject.Left + 
+                    txtReport.Left = (txtProoferOfSelectedProject.Left + 
                         txtProoferOfSelectedProject.Width) + 100;
                     txtReport.Top = 60;
                     txtReport.Size = new Size(378, 205);
@@ -397,9 +399,10 @@ namespace Talvovio {
                     foreach(string str in sContent) {
                         sParts = str.Split(sDelimiter, StringSplitOptions.RemoveEmptyEntries);
 
-                        // Only a line whose first piece is exactly "Title" adds to the list; all
-                        // other lines of the file are passed over.
-                        if(sParts[0] == "Title") {
+                        // Only a line whose first piece is exactly "Title" and that has a value
+                        // adds to the list; all other lines of the file, blank ones included, are
+                        // passed over.
+                        if(sParts.Length > 1 && sParts[0] == "Title") {
                             sTitle = sParts[1];
 
                             // The list is not cleared in this method, so this check is what stops

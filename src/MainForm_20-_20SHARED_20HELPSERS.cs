@@ -80,6 +80,7 @@ namespace Talvovio {
             // before hiding picUpdated.
             if(File.Exists(picProofreaderSavedPath)) {
                 picUpdated.Visible     = true;
+                if(picUpdated.Image != null) picUpdated.Image.Dispose();
                 picUpdated.Image       = Image.FromFile(picProofreaderSavedPath);
                 lastShowingOfPicUpdated = DateTime.Now;
             }
@@ -113,6 +114,7 @@ namespace Talvovio {
 
                 if(File.Exists(picUpdatedPath)) {
                     picUpdated.Visible      = true;
+                    if(picUpdated.Image != null) picUpdated.Image.Dispose();
                     picUpdated.Image        = Image.FromFile(picUpdatedPath);
                     lastShowingOfPicUpdated = DateTime.Now;
                 }
@@ -134,6 +136,7 @@ namespace Talvovio {
 
                 if(File.Exists(picUpdatedPath)) {
                     picCustUpdated.Visible  = true;
+                    if(picCustUpdated.Image != null) picCustUpdated.Image.Dispose();
                     picCustUpdated.Image    = Image.FromFile(picUpdatedPath);
                     lastShowingOfPicUpdated = DateTime.Now;
                 }
@@ -269,13 +272,13 @@ namespace Talvovio {
             string name      = string.Empty;
 
             // Looks for the first line whose first '^'-separated piece is "Name" and returns the
-            // piece after it; for example, "Name^Ab" gives "Ab". The result is an empty string
-            // when no such line is found.
+            // piece after it; for example, "Name^Ab" gives "Ab". Blank lines are passed over. The
+            // result is an empty string when no such line is found.
             foreach(string str in lines) {
                 // Skip elements that are empty
                 if(str.EndsWith("^")) { 
                     if(str.StartsWith("Name")){ break; }
-                } else {
+                } else if(str.Contains("^")) {
                     var sParts = str.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
                     if(sParts[0] == "Name") { 
                         name = sParts[1]; break;

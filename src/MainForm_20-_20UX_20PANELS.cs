@@ -227,9 +227,10 @@ namespace Talvovio {
 
                             foreach(string str in sContent) {
                                 // Lines are split on '^' with empty pieces dropped, and a first
-                                // piece of "Name" gives the listed name in sParts[1].
+                                // piece of "Name" gives the listed name in sParts[1]; a blank
+                                // line or a name line with no value is passed over.
                                 sParts = str.Split(sDelimiter, StringSplitOptions.RemoveEmptyEntries);
-                                if(sParts[0] == "Name") {
+                                if(sParts.Length > 1 && sParts[0] == "Name") {
                                     lbxProofers.Items.Add(sParts[1]);
                                 }
                             }

@@ -134,6 +134,10 @@ namespace Talvovio.Tests
 				Assert.Empty(app.Files("Proofreaders"));
 
 				app.AddProofreader("Sam Reed");
+				app.AddProofreader("Sam Reed", "other@example.com");
+				app.AssertSaid("A proofreader file on Sam Reed already exists.");
+				Assert.Equal(new[] { "Sam Reed" }, app.Get<ListBox>("lbxProofers").Items.Cast<string>());
+				Assert.Contains("Email^{blank}", Filed(app, "Proofreaders", "samreed.txt"));
 				app.Raise("txtProoferName", "Enter");
 				app.Select("lbxProofers", "Sam Reed");
 				app.Type("txtFiledProoferName", "Nobody Here");
@@ -143,6 +147,33 @@ namespace Talvovio.Tests
 				File.WriteAllLines(Path.Combine(app.Dir, "Resources", "Proofreaders", "kimpark.txt"),
 				                   new[] { "Name^Kim Park", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}" });
 				Assert.True(app.PumpUntil(() => app.Get<ListBox>("lbxProofers").Items.Contains("Kim Park"), 5000));
+			});
+		}
+
+		[Fact]
+		public void FilesWithBlankLinesOrEmptyNamesStillList()
+		{
+			App.Run(app =>
+			{
+				string resources = Path.Combine(app.Dir, "Resources");
+				File.WriteAllLines(Path.Combine(resources, "Customers", "annlee.txt"), new[] { "", "Name^Ann Lee", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}", "" });
+				File.WriteAllLines(Path.Combine(resources, "Customers", "unnamed.txt"), new[] { "Name^", "Email^{blank}" });
+				File.WriteAllLines(Path.Combine(resources, "Proofreaders", "samreed.txt"), new[] { "", "Name^Sam Reed", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}" });
+
+				app.Menu("toolStripMenuItem1");
+				Assert.Equal(new[] { "Ann Lee" }, app.Get<ListBox>("lbxCusters").Items.Cast<string>());
+				app.Menu("toolStripMenuItem3");
+				Assert.True(app.PumpUntil(() => app.Get<ListBox>("lbxProofers").Items.Contains("Sam Reed"), 5000));
+				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 100, 0);
+				Assert.Contains("Customer^Ann Lee", File.ReadAllLines(app.Files("Transactions").Single()));
+				app.Menu("newToolStripMenuItem");
+				Assert.Contains("Ann Lee", app.Get<ComboBox>("cboCusterForProj").Items.Cast<string>());
+				Assert.Contains("Sam Reed", app.Get<ComboBox>("cboProoferForProj").Items.Cast<string>());
+				app.Menu("progressUpdateToolStripMenuItem");
+				Assert.Equal(new[] { "Sam Reed" }, app.Get<ComboBox>("cboProofreaderMakingProgress").Items.Cast<string>());
+				app.Menu("totalWordsProofedToolStripMenuItem");
+				Assert.Equal(new[] { "Sam Reed" }, app.Get<ComboBox>("cboProoferWordsProofed").Items.Cast<string>());
+				Assert.DoesNotContain(app.Messages, m => m.StartsWith("Unhandled"));
 			});
 		}
 	}

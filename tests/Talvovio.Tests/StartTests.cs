@@ -42,6 +42,10 @@ namespace Talvovio.Tests
 				}
 				Assert.Empty(app.Messages);
 
+				Directory.Delete(Path.Combine(app.Dir, "Resources", "Proofreaders"));
+				app.Menu("totalWordsProofedToolStripMenuItem");
+				Assert.Empty(app.Get<ComboBox>("cboProoferWordsProofed").Items);
+
 				app.Menu("totalMoneyEarnedToolStripMenuItem");
 				Assert.Equal(new[] { "Explanation: Can't calculate earnings because you don't yet have any transactions on file" }, app.Messages);
 			});

@@ -108,6 +108,28 @@ namespace Talvovio.Tests
 		}
 
 		[Fact]
+		public void ASimilarTransactionIsFoundBehindOneThatSharesItsDate()
+		{
+			App.Run(app =>
+			{
+				DateTime day = DateTime.Today.AddDays(-1);
+				WithPeople(app);
+				string dir = Path.Combine(app.Dir, "Resources", "Transactions");
+				File.WriteAllText(Path.Combine(dir, "a.txt"), "");
+				File.WriteAllText(Path.Combine(dir, "b.txt"), "");
+				// The file listed first shares the new payment's date; the one after it differs in date and amount.
+				string[] listed = new DirectoryInfo(dir).GetFiles("*.txt").Select(f => f.FullName).ToArray();
+				foreach (int i in new[] { 0, 1 })
+					File.WriteAllLines(listed[i], new[] { "Proofreader^Sam Reed", "Customer^Ann Lee", "TransactionType^PaymentByCustomer", "Dollars^" + (100 + i),
+					                                      "Cents^" + (10 + i), "Title^The Long Road", "TransactionDate^" + day.AddDays(-5 * i).ToShortDateString(), "PaymentType^CreditCard" });
+
+				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 250, 5, "Credit Card", date: day);
+				app.AssertSaid("Save transaction?: A transaction on file is quite similar");
+				Assert.Equal(2, app.Files("Transactions").Length);
+			});
+		}
+
+		[Fact]
 		public void StoredTypeAndPaymentTypeReadBack()
 		{
 			App.Run(app =>
