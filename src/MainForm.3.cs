@@ -137,6 +137,7 @@ namespace Talvovio
             // so it can be found more readily
             string toRet = string.Empty;
             char[] cs = { ' ' };
+            string titleAsFiled = _projTitle;
 
             // Lowercasing and dropping parentheses come before the split, so "The Cat (Vol 2)"
             // becomes the words "the", "cat", "vol", "2" and gives "tcv2".
@@ -155,9 +156,9 @@ namespace Talvovio
 
             toRet += "_";
 
-            // The author and proofreader lookups get the lowercased title with parentheses
-            // removed, so they match only project files whose Title line is already in that form.
-            string[] authorNames = retrieveAuthorNameForBookTitle(_projTitle).Split(cs, StringSplitOptions.RemoveEmptyEntries);
+            // The author and proofreader lookups get the title as filed, so they match its
+            // project file's Title line.
+            string[] authorNames = retrieveAuthorNameForBookTitle(titleAsFiled).Split(cs, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (string name in authorNames)
             {
@@ -166,7 +167,7 @@ namespace Talvovio
 
             toRet += "_";
 
-            string[] proofreaderNames = retrieveProofreaderForBookTitle(_projTitle).Split(cs, StringSplitOptions.RemoveEmptyEntries);
+            string[] proofreaderNames = retrieveProofreaderForBookTitle(titleAsFiled).Split(cs, StringSplitOptions.RemoveEmptyEntries);
 
             foreach (string name in proofreaderNames)
             {
@@ -198,16 +199,14 @@ namespace Talvovio
                     oneFile = File.ReadAllLines(file.FullName);
 
                     // Line 0 of a project file holds the proofreader and line 5 the title; a file
-                    // with fewer than six lines, or a line with no value after the caret, throws
-                    // here.
-                    string[] allProofreader = oneFile[0].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
-                    // toRet is set from every file read, so when no title matches, the name from
-                    // the last file scanned is returned rather than an empty string.
-                    toRet = allProofreader[1];
+                    // with fewer than six lines, or a title line with no value, throws here. When
+                    // no title matches, an empty string is returned.
+                    string[] allProofreader = oneFile[0].Split(slashChar, StringSplitOptions.None);
                     string[] allTitle = oneFile[5].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
 
                     if (allTitle[1] == _projTitle)
                     {
+                        toRet = allProofreader[1];
                         return toRet;
                     }
                 }
@@ -234,13 +233,13 @@ namespace Talvovio
                     oneFile = File.ReadAllLines(file.FullName);
 
                     // Line 1 of a project file holds the customer; as with the proofreader lookup,
-                    // with no match the last file's customer is returned.
-                    string[] allCustomer = oneFile[1].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
-                    toRet = allCustomer[1];
+                    // with no match an empty string is returned.
+                    string[] allCustomer = oneFile[1].Split(slashChar, StringSplitOptions.None);
                     string[] allTitle = oneFile[5].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
 
                     if (allTitle[1] == _projTitle)
                     {
+                        toRet = allCustomer[1];
                         return toRet;
                     }
                 }
@@ -275,8 +274,8 @@ namespace Talvovio
             long numSecondsOverdue = 0;
 
             // The result is zero when the completion date is on or before the due date; an
-            // unfinished project keeps the far-future placeholder date and so never counts as
-            // overdue here.
+            // unfinished project keeps the placeholder date 1/1/1800, earlier than any due date,
+            // and so never counts as overdue here.
             if (_pp.DueDateForProject < _pp.CompletionDate)
             {
                 // project overdue, as due date is earlier than completion date
@@ -293,14 +292,14 @@ namespace Talvovio
         private string GenerateReportFromProjectFile(string projTitle)
         {
             // project file ".\Resources\Projects\ProjectTitle.txt" 8 lines, e.g.
-            //    Proofreader^Proofreader Name^
-            //    Customer^Customer Name^
-            //    InitiationDate^2015/10/13^
-            //    DueDate^2015/10/15^
-            //    CompletionDate^2222/2/2 2:02 AM^
-            //    Title^Book Title^
-            //    TotalWords^2,000^
-            //    WordsProofed^250^
+            //    Proofreader^Proofreader Name
+            //    Customer^Customer Name
+            //    InitiationDate^10/13/2015 12:00:00 AM
+            //    DueDate^10/15/2015 12:00:00 AM
+            //    CompletionDate^1/1/1800 12:00:00 AM
+            //    Title^Book Title
+            //    TotalWords^2000
+            //    WordsProofed^250
 
             // one could exceed the 140-character limit pretty easily, hence (600) begats (600)
             StringBuilder pojectReport = new StringBuilder(600);
@@ -330,7 +329,7 @@ namespace Talvovio
             if (CompletionIsIndicatedByWordsProofedAndCompDate(pp) && SecondsProjectIsOverdue(pp) == 0)
             {
                 pojectReport.Append("The project was completed, within the allotted time, on ");
-                pojectReport.Append(pp.CompletionDate.ToLocalTime() + ". ");
+                pojectReport.Append(pp.CompletionDate + ". ");
                 
                 // which was 'x' s/hs/ds before DueDateForProject?
                 TimeSpan ts = pp.DueDateForProject - pp.CompletionDate;
@@ -338,10 +337,8 @@ namespace Talvovio
                 // keeps it at zero or above.
                 double numSeconds = ts.TotalSeconds;
 
-                // Exactly 86400 seconds matches neither the day branch nor the hour branch, so a
-                // project finished exactly one day early prints no "early" sentence. An exact zero
-                // also prints none.
-                if (numSeconds > 86400)
+                // A project finished exactly on its due date prints no "early" sentence.
+                if (numSeconds >= 86400)
                 {
                     // Example: 129600 seconds gives 1.5 and prints "1.5 day(s) early".
                     double numDays = (double)(numSeconds / 86400);
@@ -569,6 +566,7 @@ namespace Talvovio
             int numTrans = 0;
             string firstTransAmount = string.Empty;
             string secondTransAmount = string.Empty;
+            int allTransTotalCents = 0;
 
             if (Directory.Exists(transDir))
             {
@@ -587,6 +585,7 @@ namespace Talvovio
                     if (p.Title == _projTitle)
                     {
                         numTrans++;
+                        allTransTotalCents += 100 * p.TransAmountDollars + p.TransAmountCents;
 
                         if (numTrans == 1)
                         {
@@ -606,8 +605,8 @@ namespace Talvovio
                 }
             }
 
-            // Only the first two matching transactions are named; with three or more, or none, no
-            // count or amount is added after "has ".
+            // The first two matching transactions are named; three or more are counted and summed.
+            // With none, no count or amount is added after "has ".
             if (numTrans == 1)
             {
                 toRet += "one transaction: $" + firstTransAmount + ". ";
@@ -615,6 +614,10 @@ namespace Talvovio
             if (numTrans == 2)
             {
                 toRet += "two transactions: $" + firstTransAmount + " and $" + secondTransAmount + ". ";
+            }
+            if (numTrans > 2)
+            {
+                toRet += numTrans.ToString() + " transactions (sum: $" + GetDollarsAndCentsRepresentationOfTotalCents(allTransTotalCents) + "). ";
             }
 
             return toRet;
@@ -651,7 +654,7 @@ namespace Talvovio
                 DirectoryInfo d = new DirectoryInfo(projectsDir);
                 FileInfo[] files = d.GetFiles("*.txt");
 
-                // "Title^Book Title^"
+                // "Title^Book Title"
                 char[] slashChar = { '^' };
 
                 foreach (FileInfo file in files)
@@ -676,12 +679,11 @@ namespace Talvovio
 
                     foreach (string line in oneFile)
                     {
-                        // "CompletionDate^2222/2/2 2:02 AM^" ends with a caret, so this filter
-                        // skips every line of the eight-line layout and only lines without a
-                        // trailing caret are parsed.
+                        // Project lines are written "Key^value", as "CompletionDate^1/1/1800
+                        // 12:00:00 AM"; a line ending in a caret has no value and is skipped.
                         if (!line.EndsWith("^") && line.Contains("^"))
                         {
-                            // "Title^Book Title^"
+                            // "Title^Book Title"
                             string[] lineParts = line.Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
                             if (lineParts[0] == "Proofreader")
                             {

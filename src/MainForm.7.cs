@@ -484,6 +484,7 @@ namespace Talvovio
 				{
 					picAddTrans.Size = new Size(225,225);
 					picAddTrans.BackColor = Color.FromArgb(0, 0, 0, 0);
+					if (picAddTrans.Image != null) picAddTrans.Image.Dispose();
 					picAddTrans.Image = Image.FromFile(@".\Resources\Images\projCreated.png");
 					picAddTrans.Location = gbExistingProjects.Location;
 					gbExistingProjects.Visible = false;
@@ -536,7 +537,7 @@ namespace Talvovio
 			string[] lines = new string[8];
 			lines = System.IO.File.ReadAllLines(_filepath);
 			char[] divider = {'^'};
-			string[] lin_0 = lines[0].Split(divider, StringSplitOptions.RemoveEmptyEntries);
+			string[] lin_0 = lines[0].Split(divider, StringSplitOptions.None);
 
 			// Handle 'Proofreader:' row
 			lblProoferOfSelectedProject.Text = "Proofreader:";
@@ -545,7 +546,7 @@ namespace Talvovio
 			txtProoferOfSelectedProject.Text = lin_0[1];
 
 			// Handle 'Customer:' row
-			string[] lin_1 = lines[1].Split(divider, StringSplitOptions.RemoveEmptyEntries);
+			string[] lin_1 = lines[1].Split(divider, StringSplitOptions.None);
 			lblCusterOfSelectedProject.Visible = true;
 			txtCusterOfSelectedProject.Text = lin_1[1];
 			txtCusterOfSelectedProject.Visible = true;
@@ -669,13 +670,13 @@ namespace Talvovio
 				else
 				{
 					int i = 0;
+					string s_candidateBase = s_candidateFileName.Substring(0, s_candidateFileName.Length - 4);
 
-					// The loop never changes i, so each pass appends another "_0": "a.txt" becomes
-					// "a_0.txt", then "a_0_0.txt".
+					// Each pass tries the next number: "a.txt" is followed by "a_0.txt", then "a_1.txt".
 					while (File.Exists(s_candidateFileName))
 					{
-						s_candidateFileName = s_candidateFileName.Substring(0, s_candidateFileName.Length - 4);
-						s_candidateFileName = s_candidateFileName + "_" + i.ToString() + ".txt";
+						s_candidateFileName = s_candidateBase + "_" + i.ToString() + ".txt";
+						i++;
 					}
 					filename_finished = s_candidateFileName; // set to the candidate once the file-name is established
 				}
@@ -697,11 +698,15 @@ namespace Talvovio
 				s_projNotSaved += "Alternatively, create a transaction for this proofreader before attempting to create a project ";
 				s_projNotSaved += "associated with this proofreader.";
 
-				// Only the error from an empty combo selection (SelectedIndex -1) is shown; any
-				// other exception is silently swallowed.
+				// The error from an empty combo selection (SelectedIndex -1) gets its own
+				// explanation; any other error is shown as it is.
 				if (ex.Message.Contains("InvalidArgument=Value of '-1'"))
 				{
 					MessageBox.Show(s_projNotSaved, "No transactions available");
+				}
+				else
+				{
+					MessageBox.Show(ex.Message, "Project not saved");
 				}
 			}
 		}

@@ -73,6 +73,37 @@ namespace Talvovio.Tests
 		}
 
 		[Fact]
+		public void ATitleWithThreeTransactionsReportsTheirCountAndSum()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
+				app.AddCustomer("Bo Park");
+				app.AddCustomer("Cy Moss");
+				app.AddTransaction("Bo Park", "Sam Reed", "The Long Road", 20, 50);
+				app.AddTransaction("Cy Moss", "Sam Reed", "The Long Road", 5, 75);
+				app.Menu("newToolStripMenuItem");
+				app.Select("cboProjectTitle", "The Long Road");
+				Assert.EndsWith("Proofreading project \"The Long Road\" has 3 transactions (sum: $126.25). ", app.Text("txtReport"));
+			});
+		}
+
+		[Fact]
+		public void SessionFileNamesUseEachTitlesOwnPeople()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
+				app.AddProofreader("Kim Park");
+				app.AddCustomer("Bo Moss");
+				app.AddTransaction("Bo Moss", "Kim Park", "Tin Harbor", 100, 0, date: DateTime.Today.AddDays(-10));
+				app.AddProject("Kim Park", "Bo Moss", "Tin Harbor", 6000, DateTime.Today.AddDays(30));
+				Assert.Equal("tlr_al_sr.txt", app.Call("createFilenameForProgressionsOnProject", "The Long Road"));
+				Assert.Equal("th_bm_kp.txt", app.Call("createFilenameForProgressionsOnProject", "Tin Harbor"));
+			});
+		}
+
+		[Fact]
 		public void SevenCentsShowTwoCentDigits()
 		{
 			App.Run(app =>
@@ -108,6 +139,34 @@ namespace Talvovio.Tests
 				app.Get<NumericUpDown>("numUpDownTotalWords").Value = 5000;
 				app.Click("btnSaveNewProject");
 				app.AssertSaid("Be sure you've selected proofreader, customer, and book title...");
+
+				app.AddCustomer("Bo Park");
+				app.AddTransaction("Bo Park", "Sam Reed", "Tin Harbor", 100, 0, date: DateTime.Today.AddDays(-10));
+				File.WriteAllText(Path.Combine(app.Dir, "Resources", "Projects", "notes.txt"), "started Tin Harbor");
+				app.Messages.Clear();
+				app.AddProject("Sam Reed", "Bo Park", "Tin Harbor", 6000, DateTime.Today.AddDays(30));
+				app.AssertSaid("Project not saved: ");
+			});
+		}
+
+		[Fact]
+		public void ProjectFilesWithATrailingBlankLineOrAnEmptyCustomerStillRead()
+		{
+			App.Run(app =>
+			{
+				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
+				string file = app.Files("Projects").Single();
+				File.AppendAllText(file, Environment.NewLine);
+				string[] lines = File.ReadAllLines(file);
+				lines[1] = "Customer^";
+				lines[5] = "Title^Tin Harbor";
+				File.WriteAllLines(Path.Combine(app.Dir, "Resources", "Projects", "tinharbor.txt"), lines);
+
+				app.Menu("newToolStripMenuItem");
+				Assert.Equal(new[] { "The Long Road", "Tin Harbor" }, app.Get<ComboBox>("cboProjectTitle").Items.Cast<string>());
+				app.PickProgressTitle("Sam Reed", "Tin Harbor");
+				Assert.Equal("Book length:" + Environment.NewLine + "60,000 words", app.Text("lblBookLength"));
+				Assert.DoesNotContain(app.Messages, m => m.StartsWith("Unhandled"));
 			});
 		}
 
