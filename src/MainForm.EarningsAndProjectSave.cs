@@ -230,7 +230,7 @@ namespace Talvovio
 			{
 				// Divides the whole span by the number of gaps between jobs: three jobs over 10
 				// days give 5 days.
-				avg_gap_days = (num_days_inYear/(double)(fileIndex - 1));
+				avg_gap_days = (num_days_inYear/(fileIndex - 1));
 
 				e.Result += DecimalPlaceNoRounding(avg_gap_days, 2).ToString() + " days" + "; " ;
 			}

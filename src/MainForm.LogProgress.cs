@@ -105,8 +105,8 @@ namespace Talvovio
                         completionDateIsFauxValue = true;
 
                         newFileLines [5] = "Title^" + proj.Title;
-                        newFileLines [MAX_TAG_LENGTH - 6] = "TotalWords^" + proj.TotalWordsInBook;
-                        newFileLines [MAX_TAG_LENGTH - 5] = "WordsProofed^" + proj.WordsProofed;
+                        newFileLines [6] = "TotalWords^" + proj.TotalWordsInBook;
+                        newFileLines [7] = "WordsProofed^" + proj.WordsProofed;
 
                         File.WriteAllLines(projctFile, newFileLines);
                     }
@@ -489,7 +489,7 @@ namespace Talvovio
         void ChkCompleteCheckedChanged(object sender, EventArgs e)
         {
             if (toComplete.StillNeeded <= 5000)
-                this.numWordsThisSession.Value = (decimal)toComplete.StillNeeded;
+                this.numWordsThisSession.Value = toComplete.StillNeeded;
             else
             {
                 String msg = "Sorry. You still lack more than 5,000 words to complete this proofread project.";

@@ -116,7 +116,7 @@ namespace Talvovio
 		lblProofTrans.ForeColor = lblCustTrans.ForeColor;
 		lblProofTrans.AutoSize = true;
 		lblProofTrans.Text = "Please select proofreader for this transaction:";
-		lblProofTrans.Left = MAX_TAG_LENGTH;
+		lblProofTrans.Left = 12;
 		// Each row stacks below the one above it. Changing a list height moves every control
 		// beneath it.
 		lblProofTrans.Top = lbxCustTrans.Top + lbxCustTrans.Height + 30;

@@ -440,12 +440,12 @@ namespace Talvovio
 			// "About" header
 			Label aboutHeader = new Label();
 			aboutHeader.Text = "About";
-			aboutHeader.Font = new Font("Verdana", (float) 14.0);
+			aboutHeader.Font = new Font("Verdana", 14f);
 			aboutHeader.AutoSize = true;
 			// Centering uses the label width before it is laid out with AutoSize, and the result
-			// is shifted by MAX_TAG_LENGTH.
+			// is shifted 12 pixels right.
 			int temp = (about.Width - aboutHeader.Width) / 2;
-			aboutHeader.Left = about.Left + temp + MAX_TAG_LENGTH;
+			aboutHeader.Left = about.Left + temp + 12;
 			about.Controls.Add(aboutHeader);
 			
 			// Add the programmer's headshot photo in the top-left corner of the pop-up.
@@ -493,7 +493,7 @@ namespace Talvovio
 			
 			// TextBox containing text from about.txt
 			TextBox txtGetAbout = new TextBox();
-			txtGetAbout.Font = new Font("Verdana", (float) 10.0);
+			txtGetAbout.Font = new Font("Verdana", 10f);
 			txtGetAbout.Multiline = true;
 			txtGetAbout.ScrollBars = ScrollBars.Vertical;
 			txtGetAbout.Height = about.Height / 2;

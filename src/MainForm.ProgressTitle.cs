@@ -483,7 +483,7 @@ namespace Talvovio
             }
             // Resets the session-words box to 1 and selects its one digit, so the next number
             // typed replaces it.
-            numWordsThisSession.Value = (decimal)1;
+            numWordsThisSession.Value = 1;
             this.numWordsThisSession.Focus();
             this.numWordsThisSession.Select(0, 1);
         }
@@ -815,8 +815,8 @@ namespace Talvovio
                 // so PM files are looked up by their 12-hour value.
                 if (theItem.EndsWith("PM"))
                 {
-                    if (hrs < MAX_TAG_LENGTH)
-                        result2[1] = result2[1].Replace(hrs.ToString(), (hrs + MAX_TAG_LENGTH).ToString());
+                    if (hrs < 12)
+                        result2[1] = result2[1].Replace(hrs.ToString(), (hrs + 12).ToString());
                 }
                 else
                 {

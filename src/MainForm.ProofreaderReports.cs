@@ -35,7 +35,7 @@ namespace Talvovio
 			   return;
 			}
 			
-			lblFilesParsed.Top = Convert.ToInt32(30);
+			lblFilesParsed.Top = 30;
 			lblFilesParsed.Text = "These calculations may take a few seconds...";
 			lblCentered.Text = "centered...";
 			// Centering uses the form's outer Width and Height, which include the border and title
@@ -62,7 +62,7 @@ namespace Talvovio
 			List<int> listOfYears = eachYearRepresentedInProjectsAndProgressions();
 			if(listOfYears.Count > 0) listOfYears.Sort();
 						
-			char[] delimiter = new char[1] { Convert.ToChar(';') };
+			char[] delimiter = new char[1] { ';' };
 			string[] strArrayListOfYears = new string[listOfYears.Count];
 			
 			int counter = 0;
@@ -159,14 +159,14 @@ namespace Talvovio
 			  int ongoingWordsTotal = CalcWordsInOngoingProjects(strSelectedProofer);
 			  int grandTotalWords = completedWordsTotal + ongoingWordsTotal;
 			  
-			  // Formatting an integer as decimal with "#,##0.##" adds group separators and no
+			  // Formatting an integer with "#,##0.##" adds group separators and no
 			  // fraction, e.g. 1234567 shows as "1,234,567".
-			  string strCompletedWordsTotal = string.Format("{0:#,##0.##}", (decimal) completedWordsTotal );
-			  string strOngoingWordsTotal = string.Format("{0:#,##0.##}", (decimal) ongoingWordsTotal );
-			  string strGrandTotalWords = string.Format("{0:#,##0.##}", (decimal) grandTotalWords);
+			  string strCompletedWordsTotal = string.Format("{0:#,##0.##}", completedWordsTotal );
+			  string strOngoingWordsTotal = string.Format("{0:#,##0.##}", ongoingWordsTotal );
+			  string strGrandTotalWords = string.Format("{0:#,##0.##}", grandTotalWords);
 			  
 			  string srtTodayStr = DateTime.Today.ToString("M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture);
-			  char[] monthsDelimiter = new char[1] { Convert.ToChar('/') };
+			  char[] monthsDelimiter = new char[1] { '/' };
 			  
 			  // The date is written month/day/year whatever the current culture, so splitting it
 			  // on '/' gives index 2 the year, 0 the month and 1 the day.
@@ -188,7 +188,7 @@ namespace Talvovio
 			  
 			  if(fileInfoArray.Length > 0)
 			  {
-			    delimiter = new char[1] { Convert.ToChar(':') };
+			    delimiter = new char[1] { ':' };
 			   
 			    foreach(System.IO.FileInfo fileInfo in fileInfoArray)
 			    {
@@ -276,7 +276,7 @@ namespace Talvovio
 				myMostRecentWordsProofed += entry.WordsProofedThisSession;	
 			}
 							
-			string myWordsFormatted = string.Format("{0:#,##0.##}", (decimal) myMostRecentWordsProofed );
+			string myWordsFormatted = string.Format("{0:#,##0.##}", myMostRecentWordsProofed );
 			
 			strBuilder.Append(myWordsFormatted);
 			strBuilder.Append(" across ");
@@ -300,7 +300,7 @@ namespace Talvovio
 			    }
 			  }
 			  
-			  string wordsForThisTitleThisProoferFormatted = string.Format("{0:#,##0.##}", (decimal) wordsForThisTitleThisProofer );
+			  string wordsForThisTitleThisProoferFormatted = string.Format("{0:#,##0.##}", wordsForThisTitleThisProofer );
 			
 			  strBuilder.Append(wordsForThisTitleThisProoferFormatted);			
 			  strBuilder.Append(" across ");
@@ -471,7 +471,7 @@ namespace Talvovio
 			  Proofreader tmpProofreader = new Proofreader(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 			  Customer tmpCustomer = new Customer(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 			  
-			  TypeOfTransaction typeTransactionEnum = 0x0;
+			  TypeOfTransaction typeTransactionEnum = TypeOfTransaction.PaymentByCustomer;
 			  int trnsAmountDollars = 0;
 			  int trnsAmountCents = 0;
 			  string trnsTitle = string.Empty;
@@ -594,7 +594,7 @@ namespace Talvovio
 				   minRevenuePerTransaction = centsTotal;
 				}
 				
-				DateTime transDate = (DateTime) savedTransaction.TransactionDate;
+				DateTime transDate = savedTransaction.TransactionDate;
 				
 				var yearFromTrans = transDate.Year;
 				
@@ -608,7 +608,7 @@ namespace Talvovio
      				  // accumulator for this transaction's year.
      				  if(strArrayListOfYears[x].StartsWith(yearFromTrans.ToString ()))
 				      {
-					    char[] delim = new char[1] { Convert.ToChar(';') };
+					    char[] delim = new char[1] { ';' };
 					    string[] segments = strArrayListOfYears[x].Split(delim, StringSplitOptions.RemoveEmptyEntries);
 					    // Substring(10) strips the ten-character "grandcents" prefix; e.g.
 					    // "grandcents1250" plus a transaction of 800 cents becomes
@@ -686,7 +686,7 @@ namespace Talvovio
 			  {
 			    // Transactions per unique title, e.g. 10 transactions over 4 titles gives 2.5,
 			    // formatted to 2 places by DecimalPlaceNoRounding.
-			    averageRevenuePerTransaction = (double) ((double) Decimal.Divide(numberOfTransProcessed, (decimal) uniqBookTitles.Count));
+			    averageRevenuePerTransaction = (double) Decimal.Divide(numberOfTransProcessed, uniqBookTitles.Count);
 				
 			    averageRevenuePerTransactionStr = DecimalPlaceNoRounding(averageRevenuePerTransaction, 2);
 			  
@@ -703,8 +703,8 @@ namespace Talvovio
 			  {
 			    // Lifetime cents over unique titles, then divided by 100 for dollars: 50000 cents
 			    // over 4 titles gives 12500, shown as 125.00.
-			    averageLifetimeRevenuePerUniqueTitle = (double) ((double) Decimal.Divide(lifetimeRevenue, (decimal) uniqBookTitles.Count));
-			    averageLifetimeRevenuePerUniqueTitle = (double) (averageLifetimeRevenuePerUniqueTitle / 100.0);
+			    averageLifetimeRevenuePerUniqueTitle = (double) Decimal.Divide(lifetimeRevenue, uniqBookTitles.Count);
+			    averageLifetimeRevenuePerUniqueTitle = averageLifetimeRevenuePerUniqueTitle / 100.0;
 			  
 			    titleUniqTrans = DecimalPlaceNoRounding(averageLifetimeRevenuePerUniqueTitle, 2);
 			    
@@ -723,9 +723,9 @@ namespace Talvovio
 			  {
 			    // Same cents-to-dollars steps per transaction: 50000 cents over 10 transactions
 			    // gives 50.00.
-			    averageLifetimeRevenuePerUniqueTitle = (double) ((double) Decimal.Divide(lifetimeRevenue, (decimal) numberOfTransProcessed));
+			    averageLifetimeRevenuePerUniqueTitle = (double) Decimal.Divide(lifetimeRevenue, numberOfTransProcessed);
 				
-			    averageLifetimeRevenuePerUniqueTitle = (double) averageLifetimeRevenuePerUniqueTitle / 100.0;
+			    averageLifetimeRevenuePerUniqueTitle = averageLifetimeRevenuePerUniqueTitle / 100.0;
 			  
 			    averageRevenuePerTransactionStr = DecimalPlaceNoRounding(averageLifetimeRevenuePerUniqueTitle, 2);
 			  
@@ -743,7 +743,7 @@ namespace Talvovio
 			  {
                 // Transactions divided by the count from customersOnFile(), e.g. 10 over 4 gives
                 // 2.5.
-                averageRevenuePerUniqueCustomer = (double) ((double) Decimal.Divide((decimal) numberOfTransProcessed, 								                                                 customersOnFile()));
+                averageRevenuePerUniqueCustomer = (double) Decimal.Divide(numberOfTransProcessed, customersOnFile());
 
 			    custUnique = DecimalPlaceNoRounding(averageRevenuePerUniqueCustomer, 2);
 			  
