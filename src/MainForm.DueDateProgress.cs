@@ -240,7 +240,7 @@ namespace Talvovio
         }
         private List<int> eachYearRepresentedInProjectsAndProgressions()
         {
-            List<int> LstYearsProgdInFivProject = new List<int>();
+            List<int> LstYearsProgdInProject = new List<int>();
             List<int> LstYearsProgdInProg = new List<int>();
             List<int> retval = new List<int>();
 
@@ -268,14 +268,14 @@ namespace Talvovio
                 {
                     string[] strArray = new string[8];
                     strArray = File.ReadAllLines(file.FullName);
-                    ProofreadProject currTransaction = ParseEightLinesOfProjectFileIntoProofreadObject(strArray);
+                    ProofreadProject currProject = ParseEightLinesOfProjectFileIntoProofreadObject(strArray);
                     // Uses the completion date, so unfinished projects contribute the year of
                     // their placeholder date, which the 1800 filter below removes.
-                    if (!LstYearsProgdInFivProject.Contains(currTransaction.CompletionDate.Year))
-                        LstYearsProgdInFivProject.Add(currTransaction.CompletionDate.Year);
+                    if (!LstYearsProgdInProject.Contains(currProject.CompletionDate.Year))
+                        LstYearsProgdInProject.Add(currProject.CompletionDate.Year);
                 }
             }
-            foreach (int yr in LstYearsProgdInFivProject)
+            foreach (int yr in LstYearsProgdInProject)
             {
                 if (!retval.Contains(yr))
                 {

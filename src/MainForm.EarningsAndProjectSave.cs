@@ -18,7 +18,7 @@ namespace Talvovio
 			int totalCents = 0;
 			int index_of_least_amount = -1;
 			int index_of_most_amount = -1;
-			double larg_gap_time_days = 0;
+			double largest_gap_time_days = 0;
 			double shortest_gap_time_days = 0;
 			double longest_gap_time_days = 0;
 			double least_gap_time_days = 5000;
@@ -30,7 +30,7 @@ namespace Talvovio
 			double this_trans_total_cents;
 			double avg = 0;
 			int all_trans_totalcents = 0;
-			double num_days_inYear = 0;
+			double num_days_spanned = 0;
 			int amtDollars = 0; // arbitrary 
 			int amtCents = 0; // arbitrary
 
@@ -134,7 +134,7 @@ namespace Talvovio
 					}
 				}
 
-				larg_gap_time_days = longest_gap_time_days;
+				largest_gap_time_days = longest_gap_time_days;
 				shortest_gap_time_days = least_gap_time_days;
 
 				// Throws IndexOutOfRangeException when the array is empty; with one file the span
@@ -142,7 +142,7 @@ namespace Talvovio
 				DateTime dt1 = dates[0];
 				DateTime dt2 = dates[dates.GetUpperBound(0)];
 				TimeSpan ts = dt2.Subtract(dt1);
-				num_days_inYear = ts.TotalDays;
+				num_days_spanned = ts.TotalDays;
 			}
 
 			// normalize the cents
@@ -216,7 +216,7 @@ namespace Talvovio
 
 			e.Result += Environment.NewLine;
 
-			string i_total_days = string.Format("{0:#,##0}", num_days_inYear);
+			string i_total_days = string.Format("{0:#,##0}", num_days_spanned);
 
 			e.Result += "Total timespan from earliest to most recent job: " + i_total_days + " days" + Environment.NewLine;
 
@@ -230,7 +230,7 @@ namespace Talvovio
 			{
 				// Divides the whole span by the number of gaps between jobs: three jobs over 10
 				// days give 5 days.
-				avg_gap_days = (num_days_inYear/(fileIndex - 1));
+				avg_gap_days = (num_days_spanned/(fileIndex - 1));
 
 				e.Result += DecimalPlaceNoRounding(avg_gap_days, 2).ToString() + " days" + "; " ;
 			}
@@ -242,7 +242,7 @@ namespace Talvovio
 
 			if (transactions > 1)
 			{
-				e.Result += "longest: " + larg_gap_time_days.ToString() + " days; ";
+				e.Result += "longest: " + largest_gap_time_days.ToString() + " days; ";
 				e.Result += "shortest: " + shortest_gap_time_days.ToString() + " days";
 			}
 			else

@@ -275,11 +275,11 @@ namespace Talvovio
                 decimal newDayRate = decimal.Divide(wordCount, (decimal)durInD);
                 String v = DecimalPlaceNoRounding((double)newDayRate, 2);
                 decimal percentComplete = decimal.Divide(sum, totalWordsForThisTitle);
-                String meh = DecimalPlaceNoRounding((double)(100 * percentComplete), 2);
-                this.statusLabel.Text = title + ": " + meh + "% finished";
+                String percentDone = DecimalPlaceNoRounding((double)(100 * percentComplete), 2);
+                this.statusLabel.Text = title + ": " + percentDone + "% finished";
                 lines[2] = "new daily words needed:" + v;
                 msg += "Progress file was successfully created. Proofreading for title '" + title + "' is now ";
-                msg += meh + "% finished. To meet deadline due date of " + proj.DueDateForProject.ToShortDateString() + ", ";
+                msg += percentDone + "% finished. To meet deadline due date of " + proj.DueDateForProject.ToShortDateString() + ", ";
                 msg += "you'll need to average " + v + " words daily between now and the due date. ";
             }
             else
@@ -292,11 +292,11 @@ namespace Talvovio
                 prettyDue = String.Format("{0:#,##0.##}", dueDays);
                 msg = "Currently overdue by: " + prettyDue + " days...";
                 decimal percentComplete = decimal.Divide(sum, totalWordsForThisTitle);
-                String meh = DecimalPlaceNoRounding((double)(100 * percentComplete), 2);
+                String percentDone = DecimalPlaceNoRounding((double)(100 * percentComplete), 2);
                 msg += "Progress file was successfully created. Proofreading for title '" + title + "' is now ";
-                msg += meh + "% finished." + System.Environment.NewLine;
+                msg += percentDone + "% finished." + System.Environment.NewLine;
                 lines[2] = "new daily words needed:0.00";
-                this.statusLabel.Text = title + ": " + meh + "% finished";
+                this.statusLabel.Text = title + ": " + percentDone + "% finished";
             }
 
             try
@@ -324,12 +324,12 @@ namespace Talvovio
                 // Turns the new file's path back into a DateTime, adds it to the session combo and
                 // selects it, so the combo holds one entry per session.
                 String dateTimeExtracted = this.extractDateTimePortionFromProgressFilePath(url);
-                DateTime fulInequalDateTime = this.buildFullDateTimeFromExtractedString(dateTimeExtracted);
-                cboProgressionFile.Items.Add(fulInequalDateTime.ToString());
-                int idx = this.indexOfMatchingString(fulInequalDateTime.ToString(), cboProgressionFile);
+                DateTime loggedDateTime = this.buildFullDateTimeFromExtractedString(dateTimeExtracted);
+                cboProgressionFile.Items.Add(loggedDateTime.ToString());
+                int idx = this.indexOfMatchingString(loggedDateTime.ToString(), cboProgressionFile);
                 this.cboProgressionFile.SelectedIndex = idx;
 
-                msg += "DateTime progress was logged = " + fulInequalDateTime.ToString() + System.Environment.NewLine;
+                msg += "DateTime progress was logged = " + loggedDateTime.ToString() + System.Environment.NewLine;
 
                 // Adds the session to the total shown in the label rather than recounting the
                 // files.
@@ -359,24 +359,24 @@ namespace Talvovio
                 // the labels. Words left are divided by the days from the session time to the due
                 // date. With less than a day left it shows the remaining hours instead.
                 DateTime dueDate = FindDueDateForTitle(title);
-                int day_dash_word_sessions = extractTrailingNumberFromLabelText(lblTotWrdAllSess);
-                int daysAndWordSessDiff = extractTrailingNumberFromLabelText(lblBookLength);
+                int wordsProofedAllSessions = extractTrailingNumberFromLabelText(lblTotWrdAllSess);
+                int bookLength = extractTrailingNumberFromLabelText(lblBookLength);
                 if (dueDate > DateTime.Now)
                 {
                     TimeSpan daysDifferential = dueDate - DateTime.Now;
                     if (daysDifferential.TotalDays >= 1)
                     {
-                        int wordDelta = daysAndWordSessDiff - day_dash_word_sessions;
-                        double daysRemaining = (double)decimal.Divide(wordDelta, (decimal)durLeft.TotalDays);
-                        String _daysRemaining = String.Format("{0:#,##0.##}", daysRemaining);
-                        this.lblWorkRate.Text = "Work rate needed:" + Environment.NewLine + _daysRemaining + " words/day";
+                        int wordDelta = bookLength - wordsProofedAllSessions;
+                        double wordsPerDay = (double)decimal.Divide(wordDelta, (decimal)durLeft.TotalDays);
+                        String _wordsPerDay = String.Format("{0:#,##0.##}", wordsPerDay);
+                        this.lblWorkRate.Text = "Work rate needed:" + Environment.NewLine + _wordsPerDay + " words/day";
                     }                                        
                     else
                     {
                         double hrs = durLeft.TotalHours;
-                        String __daysRemaining = String.Format("{0:#,##0.##}", hrs);
+                        String _hrsRemaining = String.Format("{0:#,##0.##}", hrs);
                         this.lblWorkRate.Text = "Work rate needed:" + Environment.NewLine;
-                        this.lblWorkRate.Text += "Hrs remaining: " + __daysRemaining;
+                        this.lblWorkRate.Text += "Hrs remaining: " + _hrsRemaining;
                     }
                 }
                 else if (dueDate < DateTime.Now)

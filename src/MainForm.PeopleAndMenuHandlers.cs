@@ -284,13 +284,13 @@ namespace Talvovio
     	    if (linesToWrite[4].EndsWith("^")) // 5th array element is PHone (see above)
                 linesToWrite[4] += "{blank}";
 
-			string proofreaderFilePath = ".\\Resources\\Customers\\" + customerFileName + ".txt";
+			string customerFilePath = ".\\Resources\\Customers\\" + customerFileName + ".txt";
 			// Only an existing file is overwritten; a name with no file is reported rather than
 			// created.
-			if (File.Exists(proofreaderFilePath))
+			if (File.Exists(customerFilePath))
 			{
 				// Data is updated.
-				File.WriteAllLines(proofreaderFilePath, linesToWrite);
+				File.WriteAllLines(customerFilePath, linesToWrite);
 				updateStatusLabel();
 
 				// Now refresh the listbox, so the selection is updated immediately for any changes
@@ -316,7 +316,7 @@ namespace Talvovio
 			}
 			else
 			{
-				MessageBox.Show("Couldn't find customer file to update: " + proofreaderFilePath);
+				MessageBox.Show("Couldn't find customer file to update: " + customerFilePath);
 			}
 		} // end updateOnFileCustomerData() method
 

@@ -793,12 +793,11 @@ namespace Talvovio
                 char[] delims = new char[] { ' ' };
                 string[] result = theItem.Split(delims, StringSplitOptions.RemoveEmptyEntries);
                 System.DateTime dt = System.DateTime.Parse(result[0]);
-                // These variables take year, month and day in that order, despite their names,
-                // which gives the folder path Progress\year\month\day. The second path below uses
-                // the same order.
-                int month = dt.Year;
-                int day = dt.Month;
-                int year = dt.Day;
+                // The folder path is Progress\year\month\day. The second path below uses the same
+                // order.
+                int year = dt.Year;
+                int month = dt.Month;
+                int day = dt.Day;
                 string[] result2 = theItem.Split(delims, StringSplitOptions.RemoveEmptyEntries);
                 result2[1] = result2[1].Replace(":", "_");
                 delims = new char[] { '_' };
@@ -808,8 +807,8 @@ namespace Talvovio
                 int secs = int.Parse(result3[2]);
                 // The first path tries unpadded time parts (e.g. 9_5_7.txt); the second, built
                 // below, tries zero-padded parts (09_05_07.txt). Whichever exists is read.
-                string progressFilepath = @".\Resources\Progress\" + month.ToString() + @"\"
-                                          + day.ToString() + @"\" + year.ToString() + @"\";
+                string progressFilepath = @".\Resources\Progress\" + year.ToString() + @"\"
+                                          + month.ToString() + @"\" + day.ToString() + @"\";
                 progressFilepath += hrs.ToString() + "_" + mins.ToString() + "_" + secs.ToString() + ".txt";
                 // The 12-hour to 24-hour change here edits only result2, which neither path uses,
                 // so PM files are looked up by their 12-hour value.
@@ -828,7 +827,7 @@ namespace Talvovio
                     }
                 }
 
-                string progressDirFile = @".\Resources\Progress\" + month.ToString() + @"\" + day.ToString() + @"\" + year.ToString() + @"\";
+                string progressDirFile = @".\Resources\Progress\" + year.ToString() + @"\" + month.ToString() + @"\" + day.ToString() + @"\";
                 // again, making all these fools into strings...
                 string _hrs = string.Empty;
                 string _mins = string.Empty;

@@ -339,10 +339,10 @@ namespace Talvovio
 			    var countCompletedOnTime = 0;
 				var countOverdue = 0;
 				
-				var countOfSeven = 0;
-			    var countOfTwo = 0;
+				var countOf7DaysEarly = 0;
+			    var countOf48HrsEarly = 0;
 				
-				List<ProofreadProject> onTimeList = new List<ProofreadProject>();
+				List<ProofreadProject> overdueList = new List<ProofreadProject>();
 				List<ProofreadProject> doneList = new List<ProofreadProject>();
 				List<ProofreadProject> underwayList = new List<ProofreadProject>();
 				
@@ -366,12 +366,12 @@ namespace Talvovio
 							
 							if(durn.TotalHours >= 48)
 							{
-								countOfTwo++;
+								countOf48HrsEarly++;
 							}			
 
 							if(durn.TotalDays >= 7)
 							{
-								countOfSeven++;
+								countOf7DaysEarly++;
 							}
 						}
 					}
@@ -381,9 +381,9 @@ namespace Talvovio
 						{
 							countOverdue++;
 							
-							// onTimeList collects the projects completed after their due date and
+							// overdueList collects the projects completed after their due date and
 							// is what mostOverdueUponCompletion searches.
-							onTimeList.Add(each);	
+							overdueList.Add(each);	
 						}
 					}
 					
@@ -395,17 +395,15 @@ namespace Talvovio
 				
 				strBuilder.AppendLine(@"Of " + uniqueListProjectsThisProofWrkdOn.Count + " " + strSelectedProofer + " projects —");
 				
-				strBuilder.AppendLine(" - completed on time: " + countCompletedOnTime + " (" + countOfTwo + " were 48hrs+ early; " + countOfSeven + " were 7days+ early)");
+				strBuilder.AppendLine(" - completed on time: " + countCompletedOnTime + " (" + countOf48HrsEarly + " were 48hrs+ early; " + countOf7DaysEarly + " were 7days+ early)");
 				
 				strBuilder.AppendLine(" - completed but overdue: " + countOverdue + "; in process: " + underwayList.Count);
 
-				TimeSpan hoursOverWhichProofreaderIsConnectedBeforeNaming = new TimeSpan(0, 0, 1);
-				
 				// Both extremes are printed only when at least one project was overdue; the
 				// ahead-of-schedule pick searches doneList, the early finishers.
-				if(onTimeList.Count > 0)
+				if(overdueList.Count > 0)
 				{
-				  ProofreadProject mostOverdue = mostOverdueUponCompletion(onTimeList);
+				  ProofreadProject mostOverdue = mostOverdueUponCompletion(overdueList);
 				  
 				  TimeSpan span = mostOverdue.CompletionDate - mostOverdue.DueDateForProject; 
 				  
@@ -532,7 +530,7 @@ namespace Talvovio
 			  
 			  DateTime saveMostRecentTimeOfTrans = DateTime.Now.AddYears(-50);
 			  
-			  FileInfo[] PairsOfTransactionFiles = di.GetFiles("*.txt");
+			  FileInfo[] transactionFiles = di.GetFiles("*.txt");
                			  
 			  var maxRevenuePerTransaction = 0;
 			  // Minimum starts at 499999 cents and the maximum at 0, so the first transaction
@@ -546,7 +544,7 @@ namespace Talvovio
 			  
 			  int cumulativeDollarsByProofreaderAllTimes = 0;
 			  
-			  foreach(System.IO.FileInfo fileInfo in PairsOfTransactionFiles)
+			  foreach(System.IO.FileInfo fileInfo in transactionFiles)
 			  {
 				ProofreadTransaction savedTransaction = RetrieveTransactionObjectDataFromFile(fileInfo.FullName);
 				
@@ -641,8 +639,8 @@ namespace Talvovio
 			  string custUnique;
 			  string strFormalRevenue;
 			  
-			  double averageRevenuePerTransaction;
-			  double averageRevenuePerUniqueCustomer;
+			  double averageTransactionsPerTitle;
+			  double averageTransactionsPerCustomer;
 			  double averageRevenuePerUniqueTitle;
 			  
 			  int lifetimeRevenue = cumulativeDollarsByProofreaderAllTimes;
@@ -686,9 +684,9 @@ namespace Talvovio
 			  {
 			    // Transactions per unique title, e.g. 10 transactions over 4 titles gives 2.5,
 			    // formatted to 2 places by DecimalPlaceNoRounding.
-			    averageRevenuePerTransaction = (double) Decimal.Divide(numberOfTransProcessed, uniqBookTitles.Count);
+			    averageTransactionsPerTitle = (double) Decimal.Divide(numberOfTransProcessed, uniqBookTitles.Count);
 				
-			    averageRevenuePerTransactionStr = DecimalPlaceNoRounding(averageRevenuePerTransaction, 2);
+			    averageRevenuePerTransactionStr = DecimalPlaceNoRounding(averageTransactionsPerTitle, 2);
 			  
 			    lblFilesParsed.Text += averageRevenuePerTransactionStr;
 			  }
@@ -743,9 +741,9 @@ namespace Talvovio
 			  {
                 // Transactions divided by the count from customersOnFile(), e.g. 10 over 4 gives
                 // 2.5.
-                averageRevenuePerUniqueCustomer = (double) Decimal.Divide(numberOfTransProcessed, customersOnFile());
+                averageTransactionsPerCustomer = (double) Decimal.Divide(numberOfTransProcessed, customersOnFile());
 
-			    custUnique = DecimalPlaceNoRounding(averageRevenuePerUniqueCustomer, 2);
+			    custUnique = DecimalPlaceNoRounding(averageTransactionsPerCustomer, 2);
 			  
 			   lblFilesParsed.Text += custUnique;
 			  }

@@ -39,15 +39,15 @@ namespace Talvovio
 
 			// Mirror of the method above: only completions more than one second after the due date
 			// count.
-			TimeSpan most_ahead_schedule = new TimeSpan(0, 0, 1);
+			TimeSpan most_overdue = new TimeSpan(0, 0, 1);
 			TimeSpan ts1;
 			foreach (ProofreadProject pp in _list)
 			{
 				ts1 = pp.CompletionDate - pp.DueDateForProject;
-				if (ts1 > most_ahead_schedule)
+				if (ts1 > most_overdue)
 				{
 
-					most_ahead_schedule = ts1;
+					most_overdue = ts1;
 					return_project = pp;
 				}
 			}

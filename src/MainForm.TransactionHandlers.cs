@@ -1121,7 +1121,7 @@ namespace Talvovio
                     // part of the names built by ObtainCandidateFilenameForProofreaderTransaction.
                     // StartsWith can also match a longer proofreader or customer name that begins
                     // with the same letters.
-                    string cuttoffpotentialfilename = substrOne + "_" + substrTwo;
+                    string filenamePrefix = substrOne + "_" + substrTwo;
 
                     // we then search the /Resources/Transactions/ folder for filenames starting with the main portion
                     // we've extracted above, using a foreach loop over a DirectoryInfo...
@@ -1131,29 +1131,29 @@ namespace Talvovio
 
                     string errmsg = "Now we're going to look through all the transaction files. We're looking for those ";
                     errmsg += "filenames that start with the following string we concatenated from our proofreader and author ";
-                    errmsg += "names: '" + cuttoffpotentialfilename + "'";
+                    errmsg += "names: '" + filenamePrefix + "'";
            
                     // counter for manual bounds checking in case match for initial char array
                     // is not found in all the filenames in /Resources/Transactions folder.
                     int fcount = 0;
-                    int retainedBadges = 0;
+                    int retainedFiles = 0;
                     foreach(FileInfo fi in fiArr)
                     {
-                        bool customeriscust = false;
+                        bool isCustomerPayment = false;
                         string filteredfilename = fi.FullName;
 
                         string errmsg2 = "Filename portion: '" + Path.GetFileName(filteredfilename) + "'" + Environment.NewLine;
-                        errmsg2 += "initial_chars to test against: '" + cuttoffpotentialfilename + "'";
+                        errmsg2 += "initial_chars to test against: '" + filenamePrefix + "'";
 
-                        // Only files with this prefix are read; retainedBadges counts them so an
+                        // Only files with this prefix are read; retainedFiles counts them so an
                         // empty result can be told apart from an empty folder.
-                        if(Path.GetFileName(filteredfilename).StartsWith(cuttoffpotentialfilename))
+                        if(Path.GetFileName(filteredfilename).StartsWith(filenamePrefix))
                         {
                             string[] lines = new string[8];
                             lines = File.ReadAllLines(filteredfilename);
 
                             // increment retained filename counter
-                            retainedBadges++;
+                            retainedFiles++;
 
                             // now read all data into lines array
                             foreach(string line in lines)
@@ -1169,13 +1169,13 @@ namespace Talvovio
                                     // let's first check for Customer payment files
                                     if(linearray[0] == "TransactionType" && linearray[1] == "PaymentByCustomer")
                                     {
-                                        customeriscust = true;
+                                        isCustomerPayment = true;
                                     }
 
                                     // Title
                                     if(linearray[0] == "Title")
                                     {
-                                        if(customeriscust == true)
+                                        if(isCustomerPayment == true)
                                         {
                                             // if it's not already there, add it
                                             if(!cboTitleOfTrans.Items.Contains(linearray[1]))
@@ -1193,7 +1193,7 @@ namespace Talvovio
                     }
 
                     // no matching transaction files found
-                    if(fcount == fiArr.Length && retainedBadges < 1)
+                    if(fcount == fiArr.Length && retainedFiles < 1)
                     {
                         // adjusted errmsg
                         errmsg = "We looked through all " + fiArr.Length.ToString() + " transaction files but didn't ";
