@@ -11,9 +11,9 @@ namespace Talvovio
 			this.components = new System.ComponentModel.Container();
 			this.menuStrip = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+			this.newProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newCustomerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newProofreaderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemModDueDate = new System.Windows.Forms.ToolStripMenuItem();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripAdd = new System.Windows.Forms.ToolStripMenuItem();
@@ -238,32 +238,32 @@ namespace Talvovio
 			// fileToolStripMenuItem
 			// 
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-				this.newToolStripMenuItem,
-				this.toolStripMenuItem1,
-				this.toolStripMenuItem3,
+				this.newProjectToolStripMenuItem,
+				this.newCustomerToolStripMenuItem,
+				this.newProofreaderToolStripMenuItem,
 				this.toolStripMenuItemModDueDate,
 				this.exitToolStripMenuItem});
 			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
 			this.fileToolStripMenuItem.Text = "File";
 			this.fileToolStripMenuItem.Click += new System.EventHandler(this.FileToolStripMenuItemClick);
 			// 
-			// newToolStripMenuItem
+			// newProjectToolStripMenuItem
 			// 
-			this.newToolStripMenuItem.Name = "newToolStripMenuItem";
-			this.newToolStripMenuItem.Text = "New Project";
-			this.newToolStripMenuItem.Click += new System.EventHandler(this.NewToolStripMenuItemClick);
+			this.newProjectToolStripMenuItem.Name = "newProjectToolStripMenuItem";
+			this.newProjectToolStripMenuItem.Text = "New Project";
+			this.newProjectToolStripMenuItem.Click += new System.EventHandler(this.NewProjectToolStripMenuItemClick);
 			// 
-			// toolStripMenuItem1
+			// newCustomerToolStripMenuItem
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Text = "New Customer";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.ToolStripMenuItem1Click);
+			this.newCustomerToolStripMenuItem.Name = "newCustomerToolStripMenuItem";
+			this.newCustomerToolStripMenuItem.Text = "New Customer";
+			this.newCustomerToolStripMenuItem.Click += new System.EventHandler(this.NewCustomerToolStripMenuItemClick);
 			// 
-			// toolStripMenuItem3
+			// newProofreaderToolStripMenuItem
 			// 
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Text = "New Proofreader";
-			this.toolStripMenuItem3.Click += new System.EventHandler(this.ToolStripMenuItem3Click);
+			this.newProofreaderToolStripMenuItem.Name = "newProofreaderToolStripMenuItem";
+			this.newProofreaderToolStripMenuItem.Text = "New Proofreader";
+			this.newProofreaderToolStripMenuItem.Click += new System.EventHandler(this.NewProofreaderToolStripMenuItemClick);
 			// 
 			// toolStripMenuItemModDueDate
 			// 
@@ -313,7 +313,7 @@ namespace Talvovio
 			// 
 			this.transactionsByCustomerToolStripMenuItem.Name = "transactionsByCustomerToolStripMenuItem";
 			this.transactionsByCustomerToolStripMenuItem.Text = "Transactions by Customer";
-			this.transactionsByCustomerToolStripMenuItem.Click += new System.EventHandler(this.TransactionsByAuthorToolStripMenuItemClick);
+			this.transactionsByCustomerToolStripMenuItem.Click += new System.EventHandler(this.TransactionsByCustomerToolStripMenuItemClick);
 			// 
 			// totalMoneyEarnedToolStripMenuItem
 			// 

@@ -390,20 +390,20 @@ namespace Talvovio
 			setPropertiesForTransactionPanel();
 		}
 
-		void NewToolStripMenuItemClick(object sender, EventArgs e)
+		void NewProjectToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			replaceSplashScreenIfShowing();
 
 			presentNewProjectPanel();	
 		}
 
-		void ToolStripMenuItem1Click(object sender, EventArgs e)
+		void NewCustomerToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			replaceSplashScreenIfShowing();
 			presentNewCustomerPanel();
 		}
 		
-		void ToolStripMenuItem3Click(object sender, EventArgs e)
+		void NewProofreaderToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			replaceSplashScreenIfShowing();
 			presentNewProofreaderPanel();

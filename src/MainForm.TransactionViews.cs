@@ -60,7 +60,7 @@ namespace Talvovio
 			
 		}
 		
-		void TransactionsByAuthorToolStripMenuItemClick(object sender, EventArgs e)
+		void TransactionsByCustomerToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			replaceSplashScreenIfShowing();
 			

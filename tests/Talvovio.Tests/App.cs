@@ -174,7 +174,7 @@ namespace Talvovio.Tests
 
 		public void AddCustomer(string name, string email = "", string phone = "")
 		{
-			Menu("toolStripMenuItem1");
+			Menu("newCustomerToolStripMenuItem");
 			Type("txtCustomerName", name);
 			Type("txtCustomerEmail", email);
 			Type("txtCustomerPhone", phone);
@@ -183,7 +183,7 @@ namespace Talvovio.Tests
 
 		public void AddProofreader(string name, string email = "")
 		{
-			Menu("toolStripMenuItem3");
+			Menu("newProofreaderToolStripMenuItem");
 			Type("txtProoferName", name);
 			Type("txtProoferEmail", email);
 			Click("btnCreateProofer");
@@ -206,7 +206,7 @@ namespace Talvovio.Tests
 
 		public void AddProject(string proofreader, string customer, string title, int words, DateTime due)
 		{
-			Menu("newToolStripMenuItem");
+			Menu("newProjectToolStripMenuItem");
 			Select("cboProoferForProj", proofreader);
 			Select("cboCusterForProj", customer);
 			Select("cboTitleOfTrans", title);

@@ -33,7 +33,7 @@ namespace Talvovio.Tests
 			App.Run(app =>
 			{
 				app.AddCustomer("Ann Lee", "ann@example.com", "5551234567");
-				app.Menu("toolStripMenuItem1");
+				app.Menu("newCustomerToolStripMenuItem");
 				app.Select("lbxCusters", "Ann Lee");
 
 				Assert.True(app.Get<GroupBox>("gbSelectedCuster").Visible);
@@ -54,7 +54,7 @@ namespace Talvovio.Tests
 			App.Run(app =>
 			{
 				app.AddCustomer("Ann Lee");
-				app.Menu("toolStripMenuItem1");
+				app.Menu("newCustomerToolStripMenuItem");
 				app.Select("lbxCusters", "Ann Lee");
 				Assert.Equal("", app.Text("txtFiledCusterEmail"));
 
@@ -88,7 +88,7 @@ namespace Talvovio.Tests
 				app.AssertSaid("A customer file on ann lee already exists.");
 				Assert.Single(app.Files("Customers"));
 
-				app.Menu("toolStripMenuItem1");
+				app.Menu("newCustomerToolStripMenuItem");
 				app.Select("lbxCusters", "Ann Lee");
 				app.Type("txtFiledCusterName", "Nobody Here");
 				app.Click("btnUpdateFiledCusterEmail");
@@ -107,7 +107,7 @@ namespace Talvovio.Tests
 				Assert.Contains("Sam Reed", app.Get<ListBox>("lbxProofers").Items.Cast<string>());
 				Assert.Contains("Proofers: 1;", app.Get<ToolStripStatusLabel>("statusLabel").Text);
 
-				app.Menu("toolStripMenuItem3");
+				app.Menu("newProofreaderToolStripMenuItem");
 				app.Raise("txtProoferName", "Enter");
 				app.Select("lbxProofers", "Sam Reed");
 				Assert.True(app.Get<GroupBox>("gbSelectedProofer").Visible);
@@ -160,13 +160,13 @@ namespace Talvovio.Tests
 				File.WriteAllLines(Path.Combine(resources, "Customers", "unnamed.txt"), new[] { "Name^", "Email^{blank}" });
 				File.WriteAllLines(Path.Combine(resources, "Proofreaders", "samreed.txt"), new[] { "", "Name^Sam Reed", "Email^{blank}", "Website^{blank}", "FB^{blank}", "Phone^{blank}" });
 
-				app.Menu("toolStripMenuItem1");
+				app.Menu("newCustomerToolStripMenuItem");
 				Assert.Equal(new[] { "Ann Lee" }, app.Get<ListBox>("lbxCusters").Items.Cast<string>());
-				app.Menu("toolStripMenuItem3");
+				app.Menu("newProofreaderToolStripMenuItem");
 				Assert.True(app.PumpUntil(() => app.Get<ListBox>("lbxProofers").Items.Contains("Sam Reed"), 5000));
 				app.AddTransaction("Ann Lee", "Sam Reed", "The Long Road", 100, 0);
 				Assert.Contains("Customer^Ann Lee", File.ReadAllLines(app.Files("Transactions").Single()));
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				Assert.Contains("Ann Lee", app.Get<ComboBox>("cboCusterForProj").Items.Cast<string>());
 				Assert.Contains("Sam Reed", app.Get<ComboBox>("cboProoferForProj").Items.Cast<string>());
 				app.Menu("progressUpdateToolStripMenuItem");

@@ -108,7 +108,7 @@ namespace Talvovio.Tests
 				app.Select("cboProoferWordsProofed", "Sam Reed");
 				Assert.Contains("Total words proofed in ongoing projects: 3,500", app.Text("lblFilesParsed"));
 				Assert.Contains(" - in '" + title + "': 3,500 across 2 session(s)", app.Text("lblFilesParsed"));
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				app.Select("cboProjectTitle", title);
 				Assert.DoesNotContain("There isn't any proofreading progress data", app.Text("txtReport"));
 

@@ -55,7 +55,7 @@ namespace Talvovio.Tests
 			App.Run(app =>
 			{
 				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				app.Select("cboProjectTitle", "The Long Road");
 
 				Assert.Equal("Sam Reed", app.Text("txtProoferOfSelectedProject"));
@@ -82,7 +82,7 @@ namespace Talvovio.Tests
 				app.AddCustomer("Cy Moss");
 				app.AddTransaction("Bo Park", "Sam Reed", "The Long Road", 20, 50);
 				app.AddTransaction("Cy Moss", "Sam Reed", "The Long Road", 5, 75);
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				app.Select("cboProjectTitle", "The Long Road");
 				Assert.EndsWith("Proofreading project \"The Long Road\" has 3 transactions (sum: $126.25). ", app.Text("txtReport"));
 			});
@@ -120,7 +120,7 @@ namespace Talvovio.Tests
 		{
 			App.Run(app =>
 			{
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				Assert.Contains("You must create a proofreader file before a project can be created.", app.Text("lblNewProject"));
 
 				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 50);
@@ -135,7 +135,7 @@ namespace Talvovio.Tests
 				app.AssertSaid("Not saved: Project 'The Long Road' is already saved to file.");
 				Assert.Single(app.Files("Projects"));
 
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				app.Get<NumericUpDown>("numUpDownTotalWords").Value = 5000;
 				app.Click("btnSaveNewProject");
 				app.AssertSaid("Be sure you've selected proofreader, customer, and book title...");
@@ -162,7 +162,7 @@ namespace Talvovio.Tests
 				lines[5] = "Title^Tin Harbor";
 				File.WriteAllLines(Path.Combine(app.Dir, "Resources", "Projects", "tinharbor.txt"), lines);
 
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				Assert.Equal(new[] { "The Long Road", "Tin Harbor" }, app.Get<ComboBox>("cboProjectTitle").Items.Cast<string>());
 				app.PickProgressTitle("Sam Reed", "Tin Harbor");
 				Assert.Equal("Book length:" + Environment.NewLine + "60,000 words", app.Text("lblBookLength"));
@@ -177,7 +177,7 @@ namespace Talvovio.Tests
 			{
 				app.AddPaidProject("Sam Reed", "Ann Lee", "The Long Road", 60000);
 				app.LogSession("Sam Reed", "The Long Road", 1500);
-				app.Menu("newToolStripMenuItem");
+				app.Menu("newProjectToolStripMenuItem");
 				app.Select("cboProjectTitle", "The Long Road");
 				Assert.DoesNotContain("There isn't any proofreading progress data", app.Text("txtReport"));
 			});

@@ -28,8 +28,8 @@ namespace Talvovio.Tests
 			{
 				Dictionary<string, string> panels = new Dictionary<string, string>
 				{
-					{ "newToolStripMenuItem", "pnlNewProject" }, { "toolStripMenuItem1", "pnlNewCustomer" },
-					{ "toolStripMenuItem3", "pnlNewProofreader" }, { "toolStripMenuItemModDueDate", "pnlModifyDueDate" },
+					{ "newProjectToolStripMenuItem", "pnlNewProject" }, { "newCustomerToolStripMenuItem", "pnlNewCustomer" },
+					{ "newProofreaderToolStripMenuItem", "pnlNewProofreader" }, { "toolStripMenuItemModDueDate", "pnlModifyDueDate" },
 					{ "transactionToProjectToolStripMenuItem", "pnlNewTransaction" }, { "progressUpdateToolStripMenuItem", "pnlNewProgress" },
 					{ "transactionsByCustomerToolStripMenuItem", "pnlNewViewTransByCustomer" },
 					{ "totalWordsProofedToolStripMenuItem", "pnlTotalMoneyEarned" },
@@ -56,9 +56,9 @@ namespace Talvovio.Tests
 		{
 			App.Run(app =>
 			{
-				app.Menu("toolStripMenuItem1");
+				app.Menu("newCustomerToolStripMenuItem");
 				app.Form.Location = new Point(7, 9);
-				app.Menu("toolStripMenuItem3");
+				app.Menu("newProofreaderToolStripMenuItem");
 				Assert.Equal(new Point(7, 9), app.Form.Location);
 			});
 		}
