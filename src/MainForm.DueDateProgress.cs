@@ -83,33 +83,33 @@ namespace Talvovio
         private ProofreadProject ParseEightLinesOfProjectFileIntoProofreadObject(string[] _eightLines)
         {
             ProofreadProject currProj = new ProofreadProject();
-            char[] carry = { '^' };
+            char[] separator = { '^' };
             string[] parts;
             
             // The names and the title keep empty entries, so an empty value reads as an empty
             // string.
-            parts = _eightLines[0].Split(carry, StringSplitOptions.None);
+            parts = _eightLines[0].Split(separator, StringSplitOptions.None);
             currProj.ProofreaderName = parts[1];
             
-            parts = _eightLines[1].Split(carry, StringSplitOptions.None);
+            parts = _eightLines[1].Split(separator, StringSplitOptions.None);
             currProj.CustomerName = parts[1];
             
-            parts = _eightLines[2].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[2].Split(separator, StringSplitOptions.RemoveEmptyEntries);
             currProj.InitiationDate = DateTime.Parse(parts[1]);
             
-            parts = _eightLines[3].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[3].Split(separator, StringSplitOptions.RemoveEmptyEntries);
             currProj.DueDateForProject = DateTime.Parse(parts[1]);
             
-            parts = _eightLines[4].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[4].Split(separator, StringSplitOptions.RemoveEmptyEntries);
             currProj.CompletionDate = DateTime.Parse(parts[1]);
             
-            parts = _eightLines[5].Split(carry, StringSplitOptions.None);
+            parts = _eightLines[5].Split(separator, StringSplitOptions.None);
             currProj.Title = parts[1];
             
-            parts = _eightLines[6].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[6].Split(separator, StringSplitOptions.RemoveEmptyEntries);
             currProj.TotalWordsInBook = int.Parse(parts[1]);
             
-            parts = _eightLines[7].Split(carry, StringSplitOptions.RemoveEmptyEntries);
+            parts = _eightLines[7].Split(separator, StringSplitOptions.RemoveEmptyEntries);
             currProj.WordsProofed = int.Parse(parts[1]);
 
             return currProj;
@@ -131,7 +131,7 @@ namespace Talvovio
                 //Include subdirectories.
                 FileInfo[] array = dirInfo.GetFiles("*.txt", SearchOption.AllDirectories);
                 cnt = array.Length;
-                char[] carry = { ':' };
+                char[] separator = { ':' };
                 rSlt = "Now we'll use method PercentDoneCalculatedFromProgressFiles() to iterate over the " +
                     array.Length.ToString() + " progress file(s)...";
                 foreach (FileInfo file in array)
@@ -148,7 +148,7 @@ namespace Talvovio
                         foreach (string str in strArray)
                         {
                             // Only the first ':' separates, so a title may hold colons of its own.
-                            string[] parts = str.Split(carry, 2, StringSplitOptions.RemoveEmptyEntries);
+                            string[] parts = str.Split(separator, 2, StringSplitOptions.RemoveEmptyEntries);
                             // Every line must contain a ':' with text before it, or parts[0] fails
                             // on an empty line; a line with text before ':' and nothing after it
                             // has no parts[1] and throws.
@@ -313,12 +313,12 @@ namespace Talvovio
             {
                 string[] strArry = new string[3];
                 strArry = File.ReadAllLines(_file);
-                char[] carry = { ':' };
+                char[] separator = { ':' };
                 string[] parts;
                 foreach (string line in strArry)
                 {
                     // Only the first ':' separates, so a title may hold colons of its own.
-                    parts = line.Split(carry, 2, StringSplitOptions.RemoveEmptyEntries);
+                    parts = line.Split(separator, 2, StringSplitOptions.RemoveEmptyEntries);
                     if (parts[0] == "proofed")
                         retval.Words = int.Parse(parts[1]);
                     if (parts[0] == "in title")

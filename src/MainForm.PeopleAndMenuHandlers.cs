@@ -221,16 +221,16 @@ namespace Talvovio
 			statusLabel.Text = string.Empty;	// clear it out
 			// The "#,##0" format adds thousands separators and no decimals, e.g. 1234 becomes
 			// "1,234".
-			string temp1 = string.Format("{0:#,##0}", customersOnFile());
-			string temp2 = string.Format("{0:#,##0}", proofreadersOnFile());
-			string temp3 = string.Format("{0:#,##0}", projectsOnFile());
-			string temp4 = string.Format("{0:#,##0}", transactionsOnFile());
-			string temp5 = string.Format("{0:#,##0}", progressionsOnFile());
-			statusLabel.Text += "Cust: " + temp1 + ";   ";
-			statusLabel.Text += "Proofers: " + temp2 + ";  ";
-			statusLabel.Text += "Projects: " + temp3 + ";  ";
-			statusLabel.Text += "Transactions: " + temp4 + ";  ";
-			statusLabel.Text += "Progressions: " + temp5;
+			string customersCount = string.Format("{0:#,##0}", customersOnFile());
+			string proofreadersCount = string.Format("{0:#,##0}", proofreadersOnFile());
+			string projectsCount = string.Format("{0:#,##0}", projectsOnFile());
+			string transactionsCount = string.Format("{0:#,##0}", transactionsOnFile());
+			string progressionsCount = string.Format("{0:#,##0}", progressionsOnFile());
+			statusLabel.Text += "Cust: " + customersCount + ";   ";
+			statusLabel.Text += "Proofers: " + proofreadersCount + ";  ";
+			statusLabel.Text += "Projects: " + projectsCount + ";  ";
+			statusLabel.Text += "Transactions: " + transactionsCount + ";  ";
+			statusLabel.Text += "Progressions: " + progressionsCount;
 
 			// The elapsed-time part is appended only when at least one progression record exists,
 			// since there is no last session to measure from otherwise.
@@ -874,23 +874,23 @@ namespace Talvovio
 		void BtnCreateTransactionClick(object sender, EventArgs e)
 		{
 			// Caption for each message box thrown during validation
-			string incousistencyMessageBoxCaption = "Unable to create transaction";
+			string inconsistencyMessageBoxCaption = "Unable to create transaction";
 			
 			if (lbxCustTrans.SelectedIndex < 0)
 			{
-				MessageBox.Show("No customer has been selected.", incousistencyMessageBoxCaption);
+				MessageBox.Show("No customer has been selected.", inconsistencyMessageBoxCaption);
 				return;
 			}
 			
 			if (lbxProofTrans.SelectedIndex < 0)
 			{
-				MessageBox.Show("No proofreader has been selected.", incousistencyMessageBoxCaption);
+				MessageBox.Show("No proofreader has been selected.", inconsistencyMessageBoxCaption);
 				return;
 			}
 			
 			if (!(rdoCustPayment.Checked) && !(rdoProofRefund.Checked))
 			{
-				MessageBox.Show("Transaction type is not selected.", incousistencyMessageBoxCaption);
+				MessageBox.Show("Transaction type is not selected.", inconsistencyMessageBoxCaption);
 				return;
 			}
 			
@@ -912,7 +912,7 @@ namespace Talvovio
 			projectTitle = ReverseString(projectTitle);
 			if (projectTitle.Length < 1)
 			{
-				MessageBox.Show("You didn't specify a book title.", incousistencyMessageBoxCaption);
+				MessageBox.Show("You didn't specify a book title.", inconsistencyMessageBoxCaption);
 				txtTitleToBeProofed.Focus();
 				return;
 			}
@@ -920,7 +920,7 @@ namespace Talvovio
 			// rejected above.
 			if (projectTitle.Length < 2)
 			{
-				MessageBox.Show("Book title must be a minimum of two characters in length.", incousistencyMessageBoxCaption);
+				MessageBox.Show("Book title must be a minimum of two characters in length.", inconsistencyMessageBoxCaption);
 				txtTitleToBeProofed.Focus();
 				return;
 			}

@@ -38,7 +38,7 @@ namespace Talvovio
                 string totalWdsNdBkLngth = string.Format("{0:#,##0.##}", totalWordsInTitleFromComboBox);
                 this.lblBookLength.Text = @"Book length:" + Environment.NewLine;
                 this.lblBookLength.Text += totalWdsNdBkLngth + " words";
-                int wordsPROOFED = 0;
+                int wordsProofed = 0;
 
                 // The cutoff is the largest shortfall in words that still lets the user tick the
                 // complete checkbox. It scales with book length: 14,000 words gives 1,000; 20,000
@@ -70,7 +70,7 @@ namespace Talvovio
                     List<ProgressMade> _listProgMade = new List<ProgressMade>();
                     _listProgMade.Clear();
                     this.Cursor = Cursors.WaitCursor;  // added 09/10/07 hoping to snuff cursor issue
-                    wordsPROOFED = 0;
+                    wordsProofed = 0;
                     int iTitles = 0;
                     int iNonMatches = 0;
                     try
@@ -87,7 +87,7 @@ namespace Talvovio
                             linesOfCurrentTitleFile = System.IO.File.ReadAllLines(sourceFile.FullName);
 
                             int proofedInArray = 0;
-                            string _extractedTitleFROMfile = String.Empty;
+                            string _extractedTitleFromFile = String.Empty;
                             // OK, go ahead and compare this proofed value which lies at
                             // lineItem array[01]. 
                             foreach (string lineItem in linesOfCurrentTitleFile)
@@ -106,13 +106,13 @@ namespace Talvovio
                                     proofedInArray = int.Parse(array[1]);
                                 if (array[0] == "in title")
                                 {
-                                    _extractedTitleFROMfile = array[1];
+                                    _extractedTitleFromFile = array[1];
                                     // Titles are compared after trimming and lowercasing, so "My
                                     // Book " and "my book" count as the same title.
-                                    if (_extractedTitleFROMfile.Trim().ToLower() == title.Trim().ToLower())
+                                    if (_extractedTitleFromFile.Trim().ToLower() == title.Trim().ToLower())
                                     {
                                         iTitles++;
-                                        wordsPROOFED = wordsPROOFED + proofedInArray;
+                                        wordsProofed = wordsProofed + proofedInArray;
                                     }
                                     else
                                         iNonMatches++;
@@ -123,10 +123,10 @@ namespace Talvovio
                                 System.DateTime _dtExtracted = buildFullDateTimeFromExtractedString(strWeNeedFromPath);
                                 // This runs on the matching "in title" line alone, so each file
                                 // adds one ProgressMade entry.
-                                if (array[0] == "in title" && _extractedTitleFROMfile.Trim().ToLower() == title.Trim().ToLower())
+                                if (array[0] == "in title" && _extractedTitleFromFile.Trim().ToLower() == title.Trim().ToLower())
                                 {
                                     ProgressMade _progMade = new ProgressMade();
-                                    _progMade.Title = _extractedTitleFROMfile;
+                                    _progMade.Title = _extractedTitleFromFile;
                                     _progMade.TotalWordsInTitle = totalWordsInTitleFromComboBox;
                                     _progMade.WordsProofedThisSession = proofedInArray;
                                     _progMade.ProoferName = proofreaderName;
@@ -159,7 +159,7 @@ namespace Talvovio
                     gbAddProgress.ForeColor = Color.White;
                     // Completion is shown only on an exact match. A summed total above the book
                     // length leaves the group enabled.
-                    if (wordsPROOFED == totalWordsInTitleFromComboBox)
+                    if (wordsProofed == totalWordsInTitleFromComboBox)
                     {
                         gbAddProgress.Text = @"Title has been completed...";
                         gbAddProgress.Enabled = false;
@@ -270,12 +270,12 @@ namespace Talvovio
                                                     "{0:#,##0.##}", PM.WordsProofedThisSession);
                                                 lblTotalSessions.Text = @"Total proofread" + Environment.NewLine;
                                                 this.lblTotalSessions.Text += @"sessions: " + cboProgressionFile.Items.Count.ToString();
-                                                string _wordsp = string.Format("{0:#,##0.##}", wordsPROOFED);
+                                                string _wordsp = string.Format("{0:#,##0.##}", wordsProofed);
                                                 lblTotWrdAllSess.Text = @"Total words proofed across" + Environment.NewLine;
                                                 lblTotWrdAllSess.Text += @"all sessions: " + _wordsp;
-                                                string titleveraci = @"Title matches: ";
-                                                titleveraci += iTitles.ToString() + Environment.NewLine;
-                                                titleveraci += "Title non-matches: " + iNonMatches.ToString();
+                                                string titleMatches = @"Title matches: ";
+                                                titleMatches += iTitles.ToString() + Environment.NewLine;
+                                                titleMatches += "Title non-matches: " + iNonMatches.ToString();
                                                 // The totals are read back from the label text just
                                                 // written, so the labels must end in the formatted
                                                 // number for this step to work.
@@ -430,8 +430,8 @@ namespace Talvovio
                                         // proofreading date is better than 6 months ago, we better OFFER to 
                                         // mark it as done...
                                         System.DateTime initiateDate = FindInitiationDateForTitle(title);
-                                        System.TimeSpan comparatum = System.DateTime.Now - initiateDate;
-                                        if (comparatum.TotalDays > 183)
+                                        System.TimeSpan timeSinceInitiation = System.DateTime.Now - initiateDate;
+                                        if (timeSinceInitiation.TotalDays > 183)
                                         {
                                             string msgAlaCarte = @"It's been more than six months since title '" + title + @"' was initiated. ";
                                             msgAlaCarte += @"Yet, no proofreading sessions' data was found for this title. Should ";
@@ -636,7 +636,7 @@ namespace Talvovio
             // we've already got a method for finding the filepath for project files...
             string fileToOpen = findProjectFileWithThisTitle(_title);
             // find out totalWordsProofed in all progress files for this title...
-            int totalProofsWhatever = totalWordsProofreadInTitlePerProgressFiles(_title);
+            int totalWordsInProgressFiles = totalWordsProofreadInTitlePerProgressFiles(_title);
             string[] linesData = new string[8];
             linesData = System.IO.File.ReadAllLines(fileToOpen);
             ProofreadProject pp = ParseEightLinesOfProjectFileIntoProofreadObject(linesData);
@@ -644,11 +644,11 @@ namespace Talvovio
             // than the stored value, the book length must be known (above 0), and the sum must be
             // below the book length. This means a sum that reaches or passes the length never
             // overwrites a project already at 100 %.
-            if ( pp.WordsProofed < totalProofsWhatever 
+            if ( pp.WordsProofed < totalWordsInProgressFiles 
                 && pp.TotalWordsInBook > 0 
-                && totalProofsWhatever < pp.TotalWordsInBook)     // added the latter on 08/25/10, so we DON'T
+                && totalWordsInProgressFiles < pp.TotalWordsInBook)     // added the latter on 08/25/10, so we DON'T
                 // have any chance of messing up a 100% complete project!!
-                updateProjectFileWithThisWordsProofedTotal(fileToOpen, totalProofsWhatever);
+                updateProjectFileWithThisWordsProofedTotal(fileToOpen, totalWordsInProgressFiles);
         }
 
         private void updateProjectFileWithThisWordsProofedTotal(string _filepath, int _words)
@@ -870,13 +870,13 @@ namespace Talvovio
         private void updateLabelsOnProgressPanel(System.DateTime dt, string title)
         {
             ProgressMade progressObj = findProgressFileData(dt, title);
-            string cc = "We will now search for a progress file containing title '" + title + "' and DateTime of ";
-            cc += "proofreading session recording '" + dt.ToString() + "'...";
-            cc = "We found a progress file containing the title and timestamp we need:" + Environment.NewLine;
-            cc += progressObj.Filepath + Environment.NewLine;
-            cc += progressObj.Title + Environment.NewLine;
-            cc += progressObj.DateAndTimeProgressOccurred.ToString() + Environment.NewLine;
-            cc += progressObj.WordsProofedThisSession.ToString() + " words proofed";
+            string report = "We will now search for a progress file containing title '" + title + "' and DateTime of ";
+            report += "proofreading session recording '" + dt.ToString() + "'...";
+            report = "We found a progress file containing the title and timestamp we need:" + Environment.NewLine;
+            report += progressObj.Filepath + Environment.NewLine;
+            report += progressObj.Title + Environment.NewLine;
+            report += progressObj.DateAndTimeProgressOccurred.ToString() + Environment.NewLine;
+            report += progressObj.WordsProofedThisSession.ToString() + " words proofed";
             string _words = string.Format("{0:#,##0.##}", progressObj.WordsProofedThisSession);
             this.lblTotalSessions.Text = @"Total progress sessions:" + Environment.NewLine;
             List<string> progressFilePaths = ListFilesForAllProgressSessionsForTitle(title);

@@ -65,7 +65,7 @@ namespace Talvovio
                     string[] oneFile = new string[5];
                     oneFile = File.ReadAllLines(file.FullName);
 
-                    char[] slashChar = { '^' };
+                    char[] caretChar = { '^' };
 
                     foreach (string line in oneFile)
                     {
@@ -74,7 +74,7 @@ namespace Talvovio
                         // "Key^Value" line.
                         if (!line.EndsWith("^") && line.Contains("^"))
                         {
-                            string[] lineParts = line.Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
+                            string[] lineParts = line.Split(caretChar, StringSplitOptions.RemoveEmptyEntries);
 
                             if (lineParts[0] == "Name")
                             {
@@ -189,7 +189,7 @@ namespace Talvovio
                 DirectoryInfo d = new DirectoryInfo(projectsDir);
                 FileInfo[] files = d.GetFiles("*.txt");
 
-                char[] slashChar = { '^' };
+                char[] caretChar = { '^' };
 
                 foreach (FileInfo file in files)
                 {
@@ -201,8 +201,8 @@ namespace Talvovio
                     // Line 0 of a project file holds the proofreader and line 5 the title; a file
                     // with fewer than six lines, or a title line with no value, throws here. When
                     // no title matches, an empty string is returned.
-                    string[] allProofreader = oneFile[0].Split(slashChar, StringSplitOptions.None);
-                    string[] allTitle = oneFile[5].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
+                    string[] allProofreader = oneFile[0].Split(caretChar, StringSplitOptions.None);
+                    string[] allTitle = oneFile[5].Split(caretChar, StringSplitOptions.RemoveEmptyEntries);
 
                     if (allTitle[1] == _projTitle)
                     {
@@ -223,7 +223,7 @@ namespace Talvovio
                 DirectoryInfo d = new DirectoryInfo(projectsDir);
                 FileInfo[] files = d.GetFiles("*.txt");
 
-                char[] slashChar = { '^' };
+                char[] caretChar = { '^' };
 
                 foreach (FileInfo file in files)
                 {
@@ -234,8 +234,8 @@ namespace Talvovio
 
                     // Line 1 of a project file holds the customer; as with the proofreader lookup,
                     // with no match an empty string is returned.
-                    string[] allCustomer = oneFile[1].Split(slashChar, StringSplitOptions.None);
-                    string[] allTitle = oneFile[5].Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
+                    string[] allCustomer = oneFile[1].Split(caretChar, StringSplitOptions.None);
+                    string[] allTitle = oneFile[5].Split(caretChar, StringSplitOptions.RemoveEmptyEntries);
 
                     if (allTitle[1] == _projTitle)
                     {
@@ -302,7 +302,7 @@ namespace Talvovio
             //    WordsProofed^250
 
             // one could exceed the 140-character limit pretty easily, hence (600) begats (600)
-            StringBuilder pojectReport = new StringBuilder(600);
+            StringBuilder projectReport = new StringBuilder(600);
 
             ProofreadProject pp = RetrieveProofreadProjectObjectDataFromFile(projTitle);
 
@@ -310,8 +310,8 @@ namespace Talvovio
             // InitiationDate line; the opening sentence is then left out.
             if (pp.InitiationDate != fauxCompletionDate)
             {
-                pojectReport.Append("A proofreading project for title \"" + pp.Title + "\" was initiated on ");
-                pojectReport.Append(pp.InitiationDate.ToShortDateString() + ". ");
+                projectReport.Append("A proofreading project for title \"" + pp.Title + "\" was initiated on ");
+                projectReport.Append(pp.InitiationDate.ToShortDateString() + ". ");
             }
 
             // dueDateOfExistingUnfinishedProject keeps the real due date only for projects neither
@@ -328,8 +328,8 @@ namespace Talvovio
 
             if (CompletionIsIndicatedByWordsProofedAndCompDate(pp) && SecondsProjectIsOverdue(pp) == 0)
             {
-                pojectReport.Append("The project was completed, within the allotted time, on ");
-                pojectReport.Append(pp.CompletionDate + ". ");
+                projectReport.Append("The project was completed, within the allotted time, on ");
+                projectReport.Append(pp.CompletionDate + ". ");
                 
                 // which was 'x' s/hs/ds before DueDateForProject?
                 TimeSpan ts = pp.DueDateForProject - pp.CompletionDate;
@@ -343,71 +343,71 @@ namespace Talvovio
                     // Example: 129600 seconds gives 1.5 and prints "1.5 day(s) early".
                     double numDays = (double)(numSeconds / 86400);
                     string numDays_formatted = string.Format("{0:#,##0.##}", numDays);
-                    pojectReport.Append("In fact, you finished ");
-                    pojectReport.Append(numDays_formatted);
-                    pojectReport.Append(" day(s) early. ");
+                    projectReport.Append("In fact, you finished ");
+                    projectReport.Append(numDays_formatted);
+                    projectReport.Append(" day(s) early. ");
                 }
                 else if (numSeconds >= 3600 && numSeconds < 86400)
                 {
                     double numHrs = (double)(numSeconds / 3600);
                     string numHrs_formatted = string.Format("{0:#,##0.##}", numHrs);
-                    pojectReport.Append("In fact, you finished ");
-                    pojectReport.Append(numHrs_formatted);
-                    pojectReport.Append(" hour(s) early. ");
+                    projectReport.Append("In fact, you finished ");
+                    projectReport.Append(numHrs_formatted);
+                    projectReport.Append(" hour(s) early. ");
                 }
                 else if (numSeconds >= 60 && numSeconds < 3600)
                 {
                     double numMins = (double)(numSeconds / 60.0);
                     string numMins_formatted = string.Format("{0:#,##0.##}", numMins );
-                    pojectReport.Append("In fact, you finished ");
-                    pojectReport.Append(numMins_formatted);
-                    pojectReport.Append(" minute(s) early. ");
+                    projectReport.Append("In fact, you finished ");
+                    projectReport.Append(numMins_formatted);
+                    projectReport.Append(" minute(s) early. ");
                 }
                 else if (numSeconds > 0 && numSeconds < 60)
                 {
                     double numSecs = (double)numSeconds;
                     string numSecs_formatted = string.Format("{0:#,##0.##}", numSecs );
-                    pojectReport.Append("In fact, you finished ");
-                    pojectReport.Append(numSecs_formatted);
-                    pojectReport.Append(" seconds early. ");
+                    projectReport.Append("In fact, you finished ");
+                    projectReport.Append(numSecs_formatted);
+                    projectReport.Append(" seconds early. ");
                 }
             }
             else if (SecondsProjectIsOverdue(pp) > 0)
             {
                 if (CompletionIsIndicatedByWordsProofedAndCompDate(pp))
                 {
-                    pojectReport.Append("Though completed, the project was overdue by ");
+                    projectReport.Append("Though completed, the project was overdue by ");
 
                     // display whether 'x' s/hs/ds
                     if (SecondsProjectIsOverdue(pp) >= 86400)
                     {
                         double numDays = SecondsProjectIsOverdue(pp) / 86400.0;
                         string numDays_formatted = string.Format("{0:#,##0.##}", numDays);
-                        pojectReport.Append(numDays_formatted + " days. ");
+                        projectReport.Append(numDays_formatted + " days. ");
                     }
                     else if (SecondsProjectIsOverdue(pp) >= 3600 && SecondsProjectIsOverdue(pp) < 86400)
                     {
                         double numHrs = SecondsProjectIsOverdue(pp) / 3600.0;
                         string numHrs_formatted = string.Format("{0:#,##0.##}", numHrs);
-                        pojectReport.Append(numHrs_formatted + " hours. ");
+                        projectReport.Append(numHrs_formatted + " hours. ");
                     }
                     else if (SecondsProjectIsOverdue(pp) >= 60 && SecondsProjectIsOverdue(pp) < 3600)
                     {
                         double numMins = SecondsProjectIsOverdue(pp) / 60.0;
                         string numMins_formatted = string.Format("{0:#,##0.##}", numMins);
-                        pojectReport.Append(numMins_formatted + " minutes. ");
+                        projectReport.Append(numMins_formatted + " minutes. ");
                     }
                     else
                     {
                         string numSeconds = string.Format("{0:#,##0}", SecondsProjectIsOverdue(pp));
-                        pojectReport.Append(numSeconds + " seconds. ");
+                        projectReport.Append(numSeconds + " seconds. ");
                     }
                 }
                 else
                 {
                     // Reached when the project is overdue but is not counted as complete, for
                     // example when not every word is proofed.
-                    pojectReport.Append("The project remains uncompleted and is overdue. ");
+                    projectReport.Append("The project remains uncompleted and is overdue. ");
                 }
             }
 
@@ -416,8 +416,8 @@ namespace Talvovio
             if (pp.WordsProofed == pp.TotalWordsInBook &&
                 LaterThanRightNow(pp.CompletionDate))
             {
-                pojectReport.Append("Oddly, although data on file indicates you've proofed all words in this title, the ");
-                pojectReport.Append("completion date lies in the future. You may need to edit that date. ");
+                projectReport.Append("Oddly, although data on file indicates you've proofed all words in this title, the ");
+                projectReport.Append("completion date lies in the future. You may need to edit that date. ");
             }
 
             // The progress file name is built from the title's initials plus the author and
@@ -427,27 +427,27 @@ namespace Talvovio
 
             if (!thereMightBeProgressionFileOfThisPattern(filePath) && ListFilesForAllProgressSessionsForTitle(projTitle).Count < 1)
             {
-                pojectReport.Append("There isn't any proofreading progress data for this title");
+                projectReport.Append("There isn't any proofreading progress data for this title");
 
                 // This branch depends on the text box for the selected project, not on the parsed
                 // project data.
                 if (this.txtCompleteDateOfSelectedProject.Text != "not finished")
                 {
-                    pojectReport.Append(", possibly indicating that ");
-                    pojectReport.Append("this particular project was completed before you began using \"Talvovio\". Either that, or ");
-                    pojectReport.Append("you haven't given \"Talvovio\" data regarding your proofreading sessions for this title. ");
+                    projectReport.Append(", possibly indicating that ");
+                    projectReport.Append("this particular project was completed before you began using \"Talvovio\". Either that, or ");
+                    projectReport.Append("you haven't given \"Talvovio\" data regarding your proofreading sessions for this title. ");
                 }
                 else
                 {
-                    pojectReport.Append(", but it hasn't been completed. ");
+                    projectReport.Append(", but it hasn't been completed. ");
                 }
             }
 
             /////////////////////////////////////////////////////////////////////////////////////
             // 'x' transactions (sum: $y.xz) of title
-            pojectReport.Append(ReportNumTransTotalAmountForThisTitle(projTitle));
+            projectReport.Append(ReportNumTransTotalAmountForThisTitle(projTitle));
 
-            return string.Format("{0}", pojectReport);
+            return string.Format("{0}", projectReport);
         }
 
         private Proofreader ParseFiveLinesOfProofreaderFileIntoProofreaderObject(string[] _fiveLines)
@@ -655,7 +655,7 @@ namespace Talvovio
                 FileInfo[] files = d.GetFiles("*.txt");
 
                 // "Title^Book Title"
-                char[] slashChar = { '^' };
+                char[] caretChar = { '^' };
 
                 foreach (FileInfo file in files)
                 {
@@ -684,7 +684,7 @@ namespace Talvovio
                         if (!line.EndsWith("^") && line.Contains("^"))
                         {
                             // "Title^Book Title"
-                            string[] lineParts = line.Split(slashChar, StringSplitOptions.RemoveEmptyEntries);
+                            string[] lineParts = line.Split(caretChar, StringSplitOptions.RemoveEmptyEntries);
                             if (lineParts[0] == "Proofreader")
                             {
                                 p.ProofreaderName = lineParts[1];

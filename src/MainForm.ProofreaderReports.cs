@@ -165,12 +165,12 @@ namespace Talvovio
 			  string strOngoingWordsTotal = string.Format("{0:#,##0.##}", ongoingWordsTotal );
 			  string strGrandTotalWords = string.Format("{0:#,##0.##}", grandTotalWords);
 			  
-			  string srtTodayStr = DateTime.Today.ToString("M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+			  string todayStr = DateTime.Today.ToString("M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 			  char[] monthsDelimiter = new char[1] { '/' };
 			  
 			  // The date is written month/day/year whatever the current culture, so splitting it
 			  // on '/' gives index 2 the year, 0 the month and 1 the day.
-			  string[] monthsDayYearArray = srtTodayStr.Split(monthsDelimiter, StringSplitOptions.RemoveEmptyEntries);
+			  string[] monthsDayYearArray = todayStr.Split(monthsDelimiter, StringSplitOptions.RemoveEmptyEntries);
 			  
 			  // With an M/d/yyyy short date the folder is .\Resources\Progress\yyyy\M\d, relative
 			  // to the working directory, holding one .txt file per session of today.
@@ -474,7 +474,7 @@ namespace Talvovio
 			  int trnsAmountCents = 0;
 			  string trnsTitle = string.Empty;
 			  DateTime trnsTransactionDate = DateTime.Now.AddYears(-50);
-			  ThePaymentTypes thePayMntTypeTypeEnum = ThePaymentTypes.PayPal;
+			  ThePaymentTypes thePaymentType = ThePaymentTypes.PayPal;
 			  
 			  ProofreadTransaction aTransaction = new ProofreadTransaction(tmpProofreader, 
 				                                                           tmpCustomer, 
@@ -483,7 +483,7 @@ namespace Talvovio
 				                                                        trnsAmountCents, 
 				                                                       	trnsTitle, 
 				                                                        trnsTransactionDate,
-                                                                       	thePayMntTypeTypeEnum);
+                                                                       	thePaymentType);
 
 			  ProofreadTransaction earliestTransaction = aTransaction;
 			  
@@ -598,7 +598,7 @@ namespace Talvovio
 				
 				if(savedTransaction.TransProofreader.Name == strSelectedProofer)
 				{				
-				   var dollarsTenFold = centsTotal;
+				   var centsOfTransaction = centsTotal;
 				
 				   for(int x = 0; x < strArrayListOfYears.GetUpperBound(0) + 1; x++)
 				   {
@@ -614,14 +614,14 @@ namespace Talvovio
 					    string tmpStr = segments[1].Substring(10, segments[1].Length - 10);					  
 					  
  					    int dollarAmtCents = Convert.ToInt32(tmpStr);					  
-					    int newDollarAmt = dollarAmtCents + dollarsTenFold;
+					    int newDollarAmt = dollarAmtCents + centsOfTransaction;
 					    segments[1] = "grandcents" + newDollarAmt.ToString ();
 					  
 					    // Substring(8) strips "numTrans", and the count is raised by one for this
 					    // transaction.
 					    string tmpStr2 = segments[2].Substring(8, segments[2].Length - 8);
-					    int hereComputVal = Convert.ToInt32(tmpStr2);
-					    int newTransVal = hereComputVal + 1;
+					    int numTransSoFar = Convert.ToInt32(tmpStr2);
+					    int newTransVal = numTransSoFar + 1;
 					    segments[2] = "numTrans" + newTransVal.ToString ();
 					  
 					    strArrayListOfYears[x] = segments[0] + ";" + segments[1] + ";" + segments[2]; 
@@ -784,17 +784,17 @@ namespace Talvovio
 			  for(int i = 0; i < strArrayListOfYears.GetUpperBound(0) + 1; i++)			  {
 			  // delimiter still holds the ';' set at the start, since only the mode-0 branch
 			  // changes it to ':', so each entry splits into year, "grandcents…" and "numTrans…".
-			  string[] semiColonDelimiter = strArrayListOfYears[i].Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+			  string[] yearParts = strArrayListOfYears[i].Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 			  
-			  aboutYears = aboutYears + "Year " + semiColonDelimiter[0] + ": transactions = ";
+			  aboutYears = aboutYears + "Year " + yearParts[0] + ": transactions = ";
 			  
 			  // Offsets 8 and 10 strip the "numTrans" and "grandcents" prefixes;
 			  // "2021;grandcents2050;numTrans2" prints 2 transactions and the 2050 cents as
 			  // currency.
-			  string tmppStr = semiColonDelimiter[2].Substring(8, semiColonDelimiter[2].Length - 8);
+			  string tmppStr = yearParts[2].Substring(8, yearParts[2].Length - 8);
 			  aboutYears = aboutYears + tmppStr + " Revenue: ";
 			  
-			  string tmpStrPostColon = semiColonDelimiter[1].Substring(10, semiColonDelimiter[1].Length - 10);
+			  string tmpStrPostColon = yearParts[1].Substring(10, yearParts[1].Length - 10);
 			  int tmpDollarAmt = Convert.ToInt32(tmpStrPostColon);
 			  
 			  string strExactRevenue = convertToDollarsAndCents(tmpDollarAmt);			  

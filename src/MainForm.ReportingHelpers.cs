@@ -934,7 +934,7 @@ namespace Talvovio
 			{
 				DirectoryInfo di = new DirectoryInfo(dir);
 				FileInfo[] ctn = di.GetFiles("*.*", SearchOption.AllDirectories);
-				string stusmg = @"MSWordAndOpenOfficeDocsFoundInDirectory() found " + ctn.Length.ToString() +
+				string statusMsg = @"MSWordAndOpenOfficeDocsFoundInDirectory() found " + ctn.Length.ToString() +
 					" file(s) in the following " + "directory:" + System.Environment.NewLine + System.Environment.NewLine + dir;
 
 				foreach (FileInfo fi in ctn)
@@ -947,9 +947,9 @@ namespace Talvovio
 					if (tstr.EndsWith(".odt")) num_mswordordocx += 1;
 
 				}
-				stusmg += System.Environment.NewLine + System.Environment.NewLine;
-				stusmg += "Of those files, " + num_mswordordocx.ToString() + " end in an extension associated with either Microsoft Word or ";
-				stusmg += "OpenOffice word processor documents.";
+				statusMsg += System.Environment.NewLine + System.Environment.NewLine;
+				statusMsg += "Of those files, " + num_mswordordocx.ToString() + " end in an extension associated with either Microsoft Word or ";
+				statusMsg += "OpenOffice word processor documents.";
 			}
 
 			return num_mswordordocx;

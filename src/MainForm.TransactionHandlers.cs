@@ -326,8 +326,8 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = _pt.PaymentType.ToString();
-                        if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
+                        string paymentTypeOfParameter = _pt.PaymentType.ToString();
+                        if(linearray[0] == "PaymentType" && linearray[1] == paymentTypeOfParameter)
                         {
                             ptPayTypeCorrect = true;
                         }
@@ -474,8 +474,8 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = _pt.PaymentType.ToString();
-                        if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
+                        string paymentTypeOfParameter = _pt.PaymentType.ToString();
+                        if(linearray[0] == "PaymentType" && linearray[1] == paymentTypeOfParameter)
                         {
                             ptPayTypeCorrect = true;
                         }
@@ -619,8 +619,8 @@ namespace Talvovio
                         }
  
                         // PaymentType
-                        string frminputparamer = _pt.PaymentType.ToString();
-                        if(linearray[0] == "PaymentType" && linearray[1] == frminputparamer)
+                        string paymentTypeOfParameter = _pt.PaymentType.ToString();
+                        if(linearray[0] == "PaymentType" && linearray[1] == paymentTypeOfParameter)
                         {
                             ptPayTypeCorrect = true;
                         }
@@ -748,27 +748,27 @@ namespace Talvovio
 
         string GetProofreaderPortionOfTransactionFilename(ProofreadTransaction _pt)
         {
-            string aprovablepportion = string.Empty;
+            string filenamePortion = string.Empty;
             // grab proofreader's whole name in lowercase
             Proofreader prf = _pt.TransProofreader;
             string proofrname = prf.Name;
             // A substring over the full length is the whole name, so this only makes it lowercase.
-            aprovablepportion = proofrname.Substring(0, proofrname.Length).ToLower();
-            return aprovablepportion;
+            filenamePortion = proofrname.Substring(0, proofrname.Length).ToLower();
+            return filenamePortion;
         }
 
         string GetCustomerPortionOfTransactionFilename(ProofreadTransaction _pt)
         {
-            string aprovablepportion = string.Empty;
+            string filenamePortion = string.Empty;
 
             Proofreader prf = _pt.TransProofreader;
 
             // grab customer's whole name in lowercase
             Customer cstr = _pt.TransCustomer;
             string custrname = cstr.Name;
-            aprovablepportion = custrname.Substring(0, custrname.Length).ToLower();
+            filenamePortion = custrname.Substring(0, custrname.Length).ToLower();
 
-            return aprovablepportion;
+            return filenamePortion;
         }
 
         void MsgBoxCustomerObjectValues(Customer c)
